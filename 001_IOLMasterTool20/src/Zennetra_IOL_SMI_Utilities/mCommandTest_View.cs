@@ -34,32 +34,32 @@ namespace IOLW_Master_GUI {
         }
 
         private void AppReset_btn_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.ApplicationReset);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_ApplicationReset);
             appReset_status.Text = "Status " + result.ToString();
         }
 
         private void back2box_btn_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.BackToBox);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_BackToBox);
             back2box_status.Text = "Status " + result.ToString();
         }
 
         private void deviceReset_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.DeviceReset);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_DeviceReset);
             deviceReset_status.Text = "Status " + result.ToString();
         }
 
         private void restoreFactory_btn_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.RestoreFactorySettings);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_RestoreFactorySettings);
             resoreFactory_status.Text = "Status " + result.ToString();
         }
 
         private void winkOn_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.LocatorStart);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_LocatorStart);
             locatorOn_status.Text = "Status " + result.ToString();
         }
 
         private void winkOff_Click(object sender, System.EventArgs e) {
-            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.LocatorStop);
+            IOLM_SMI.IOL_EErrorType result = sendCommand((byte)portNr.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_LocatorStop);
             locatorOff_status.Text = "Status " + result.ToString();
         }
 

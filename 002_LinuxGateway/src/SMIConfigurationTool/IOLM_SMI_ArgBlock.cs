@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Linq;
-using IOLink;
 
 namespace IOLM_SMI {
 	/// <summary>
@@ -136,6 +135,9 @@ namespace IOLM_SMI {
 					break;
 				case IOLM_SMI_EArgBlockID.IOLM_SMI_FS_MASTER_ACCESS_ID: // 0x0100
 					argBlock = new ArgBlockFSMasterAccess(au8ArgBlock_p);
+					break;
+				case IOLM_SMI_EArgBlockID.eArgBlockID_FSCPAuthenticity: // 0x0101
+					argBlock = new ArgBlockFSCPAuthenticity(au8ArgBlock_p);
 					break;
 				case IOLM_SMI_EArgBlockID.IOLM_SMI_PORT_CONFIG_LIST_ID: // 0x8000:
 					argBlock = new ArgBlockPortConfigList(au8ArgBlock_p);

@@ -37,8 +37,8 @@ namespace IOLW_Master_GUI
                 return false;
             }
 
-            if(coArgBlock.eArgBlockID != ArgBlockID.IOLS_PDIN_ID &&
-               coArgBlock.eArgBlockID != ArgBlockID.IOLS_PDINOUT_ID)
+            if(coArgBlock.eArgBlockID != IOLM_SMI_EArgBlockID.IOLM_SMI_PD_IN_ID &&
+               coArgBlock.eArgBlockID != IOLM_SMI_EArgBlockID.IOLM_SMI_PD_INOUT_ID)
             {
                 log_richTextBox_m.AppendText("Read Process data failed. - Wrong ArgBlock ID received. ID = " + coArgBlock.eArgBlockID.ToString() + "\n");
                 return false;
@@ -95,7 +95,7 @@ namespace IOLW_Master_GUI
 
             byte[] au8Data = null;
 
-            if (coArgBlock_p.eArgBlockID == ArgBlockID.IOLS_PDIN_ID)
+            if (coArgBlock_p.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_PD_IN_ID)
             {
                 var coArgBlockPDIn = (ArgBlockPDIn)coArgBlock_p;
 
@@ -103,7 +103,7 @@ namespace IOLW_Master_GUI
 
                 coIOLM_SMI_COPQI.u8Pqi = coArgBlockPDIn.u8PQI;
             }
-            else if(coArgBlock_p.eArgBlockID == ArgBlockID.IOLS_PDINOUT_ID)
+            else if(coArgBlock_p.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_PD_INOUT_ID)
             {
                 var coArgBlockPDInOut = (ArgBlockPDInOut)coArgBlock_p;
 

@@ -142,7 +142,7 @@ namespace IOLW_Master_GUI
                 Boolean boQualityStatusAvailable = false;
 
                 eError = coLib_m.WQualityStatus(0, out coArgBlock);
-                if ((eError == IOL_EErrorType.IOL_NO_ERROR) && (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_WQualityStatusListV113))
+                if ((eError == IOL_EErrorType.IOL_NO_ERROR) && (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_W_QUALITY_STATUS_LIST_ID))
                 {
                     uQualityStatus = (IOLM_SMI.ArgBlockWQualityStatusListV113)coArgBlock;
                     boQualityStatusAvailable = true;
@@ -242,7 +242,7 @@ namespace IOLW_Master_GUI
                                 Resultfile.Write("unknown;");
                             }
                         }
-                        else if ((Result.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_OnRequestData) || (Result.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_OnRequestDataError))
+                        else if ((Result.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_DS_ID) || (Result.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_PD_ID))
                         {
                             IOLM_SMI.ArgBlockOnRequestData r = (IOLM_SMI.ArgBlockOnRequestData)Result;
                             item1.SubItems.Add(((sbyte)r.au8Data[0]).ToString());
@@ -490,7 +490,7 @@ namespace IOLW_Master_GUI
                     this.textBoxStatus.Clear();
                     this.textBoxStatus.Text = "Cannot read port status";
                 }
-                else if (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_WPortStatusListV113)
+                else if (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.eArgBlockID_WPortStatusList_V113)
                 {
                     if (((IOLM_SMI.ArgBlockWPortStatusListV113)coArgBlock).ePortStatusInfo == IOLM_SMI.IOLM_SMI_EPortStatus.IOLM_SMI_PORT_STATUS_OPERATE)
                     {
@@ -500,7 +500,7 @@ namespace IOLW_Master_GUI
                             this.textBoxStatus.Clear();
                             this.textBoxStatus.Text = "Cannot read port config";
                         }
-                        else if (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_WPortConfigurationListV113)
+                        else if (coArgBlock.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.eArgBlockID_WPortConfigList_V113)
                         {
                             IOLM_SMI.ArgBlockWPortConfigListV113 uPortConfig = (IOLM_SMI.ArgBlockWPortConfigListV113)coArgBlock;
                             aboTrackActive[uPortConfig.u8Track - 1] = true;
@@ -516,7 +516,7 @@ namespace IOLW_Master_GUI
 
                             if (coLib_m.DeviceRead(i, ARread, out ARreadResult) == IOLM_SMI.IOL_EErrorType.IOL_NO_ERROR)
                             {
-                                if ((ARreadResult.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_OnRequestData) || (ARreadResult.eArgBlockID == IOLM_SMI.IOLM_SMI_ARG_BLOCK_ID.IOLM_SMI_OnRequestDataError))
+                                if ((ARreadResult.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_DS_ID) || (ARreadResult.eArgBlockID == IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_PD_ID))
                                 {
                                     IOLM_SMI.ArgBlockOnRequestData r = (IOLM_SMI.ArgBlockOnRequestData)ARreadResult;
 

@@ -188,8 +188,8 @@ namespace IOLW_Master_GUI {
 					if (eErrorType != IOL_EErrorType.IOL_E_NO_ERROR) {
 						Resultfile.Write("unknown" + ";");
 					}
-					else if ((uiArgBlockRead.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_ON_REQUEST_DATA ||
-					     uiArgBlockRead.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_ON_EVENT_DATA)) {
+					else if ((uiArgBlockRead.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_DS_ID ||
+					     uiArgBlockRead.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_PD_ID)) {
 						ArgBlockOnRequestData test = (ArgBlockOnRequestData)uiArgBlockRead;
 						s8LQI_D = (sbyte) test.au8Data[0];
 						Resultfile.Write(s8LQI_D.ToString() + ";");
@@ -211,8 +211,8 @@ namespace IOLW_Master_GUI {
 						                 + "unknown"  + ";"
 						                 + "unknown"  + ";");
 					}
-					else if ((uiArgBlockRead.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_ON_REQUEST_DATA ||
-					     uiArgBlockRead.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_ON_EVENT_DATA)) {
+					else if ((uiArgBlockRead.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_DS_ID ||
+					     uiArgBlockRead.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ON_REQ_PD_ID)) {
 						ArgBlockOnRequestData uiArgBlockData = (ArgBlockOnRequestData)uiArgBlockRead;
 						ushort u16DeviceErrors = 0;
 						ushort u16DeviceFrames = 0;
@@ -444,13 +444,13 @@ namespace IOLW_Master_GUI {
 				asuPortMapping[i - 1].u8MaxRetry = 0;
 
 				if (coLib_m.PortStatus(i, out pArgBlock, IOLM_SMI_EArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTSTATUS_LIST) == IOL_EErrorType.IOL_E_NO_ERROR) {
-					if (pArgBlock.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTSTATUS_LIST) {
+					if (pArgBlock.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTSTATUS_LIST) {
 						if (((ArgBlockWPortStatusList)pArgBlock).ePortStatusInfo == IOLM_SMI_EPortStatus.IOLM_SMI_IOL_STATUS_OPERATE) {
 							asuPortMapping[i - 1].boPortConnected = true;
 
 							if (coLib_m.ReadbackPortConfiguration(i, out pArgBlock, IOLM_SMI_EArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTCONFIG_LIST) ==
 							    IOL_EErrorType.IOL_E_NO_ERROR) {
-								if (pArgBlock.eArgBlockID == ArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTCONFIG_LIST) {
+								if (pArgBlock.eArgBlockID == IOLM_SMI_EArgBlockID.IOLM_SMI_ARGBLOCK_IOLMPORTCONFIG_LIST) {
 									ArgBlockWPortConfigList pPortConfig = (ArgBlockWPortConfigList)pArgBlock;
 									aboTrackActive[pPortConfig.u8Track - 1] = true;
 									asuPortMapping[i - 1].u8Slot = pPortConfig.u8Slot;

@@ -445,7 +445,7 @@ namespace IOLW_Master_GUI
     {
         var res = IOLM_SMI.IOL_EErrorType.IOLM_SMI_errNoError;
 
-        res = sendCommand((byte)PortNumber_numericUpDown.Value, IOLM_SMI.IOL_ESystemCommand.WAKEUP_FLANK_ON);
+        res = sendCommand((byte)PortNumber_numericUpDown.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_LocatorStart);
 
         log_richTextBox_m.AppendText("Locator Start completed with " + res.ToString() + "\n");
     }
@@ -454,7 +454,7 @@ namespace IOLW_Master_GUI
     {
         var res = IOLM_SMI.IOL_EErrorType.IOLM_SMI_errNoError;
 
-        res = sendCommand((byte)PortNumber_numericUpDown.Value, IOLM_SMI.IOL_ESystemCommand.WAKEUP_FLANK_OFF);
+        res = sendCommand((byte)PortNumber_numericUpDown.Value, IOLM_SMI.IOL_ESystemCommand.IOL_eSystemCommand_LocatorStop);
 
         log_richTextBox_m.AppendText("Locator Start completed with " + res.ToString() + "\n");
     }
