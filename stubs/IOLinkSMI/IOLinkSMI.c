@@ -2,8 +2,9 @@
  * (002_LinuxGateway/src/SMILib.cs) calls through [DllImport("IOLinkSMI")].
  * It simulates in-process one IO-Link master with devices on its ports; nothing is sent anywhere.
  * The environment variable IOLINKSMI_MASTER, read when a connection is opened, picks the master:
- * wired (default) or safety. ArgBlocks are laid out as the C# ArgBlock classes (big endian);
- * every answer is computed from what the program sent and from the simulated devices.
+ * wired (default), safety, wireless (answers SMI V1.1 and V1.1.3), wireless-v11 or wireless-v113.
+ * ArgBlocks are laid out as the C# ArgBlock classes (big endian); every answer is computed from
+ * what the program sent and from the simulated devices.
  * 002_LinuxGateway/IOLM_SMI.csproj builds it with gcc beside the programs that load SMILib. */
 #include <limits.h>
 #include <pthread.h>
@@ -27,12 +28,15 @@ typedef struct
   u16 u16ExpId;               /* expected ArgBlock ID, big endian in memory */
 } P;
 
-enum { OK = 0, E_PAR = 1, E_VAL = 2, E_COMM = 3 };                    /* IOL_EErrorType */
-enum { WIRED, SAFETY };
-enum { ST_NODEV = 0, ST_DEACT = 1, ST_DIAG = 2, ST_OPERATE = 4, ST_DI = 5, ST_DO = 6 }; /* IOLM_SMI_EPortStatus */
+enum { OK = 0, E_PAR = 1, E_VAL = 2, E_COMM = 3, E_BUSY = 4 };       /* IOL_EErrorType */
+enum { WIRED, SAFETY, WIRELESS, W11, W113 };
+enum { ST_NODEV = 0, ST_DEACT = 1, ST_DIAG = 2, ST_OPERATE = 4, ST_DI = 5, ST_DO = 6, ST_PAIRING = 7 }; /* IOLM_SMI_EPortStatus */
 enum { EV_PORT, EV_DEV, EV_SCANRES, EV_SCANEND, EV_SCANSTAT };   /* callbacks */
 
-#define NPORTS 8
+#define NPORTS 16             /* wired: 8, wireless: tracks x 8 */
+#define NTRACKS 2
+#define NWDEV 5               /* wireless devices on air */
+#define SCAN_MS 200
 #define NPAR 12
 #define PQI_OPERATE 0xA0      /* PQ valid, DevCom */
 #define Q_APPEARS 0xF8        /* event qualifier: appears, error, master */
@@ -53,37 +57,54 @@ typedef struct
   u8 u8Rev, u8InLen, u8OutLen, u8Rate, u8MinCyc;
   int boBox;                  /* back to box: silent until the port power is cycled */
   u8 au8In[32];
+  u8 au8Uid[9], u8SlotType, u8Loss; /* wireless: unique ID, double slot, path loss (dB) */
+  int iPort;                  /* wireless: paired port, 0 = none */
+  u32 u32Frames, au32Base[3]; /* PDOut frames; frames at the last read of page 1, page 2, index 0x5011 */
   int iPars;
   Par asPar[NPAR];
 } Dev;
 
 typedef struct
 {
-  u8 au8Cfg[50];              /* (FS)PortConfigList as written */
+  u8 au8Cfg[50];              /* (FS)PortConfigList as written; wireless: WPortConfigList V1.1.3 layout */
   Dev *psDev;
   u8 au8Out[32], u8OE, u8IQ, au8FsOut[32], u8SetSD, u8OpAckReq;
   long long i64OffUntil;      /* port power off until (ms), 0 = on */
+  long long i64Pairing;       /* wireless: pairing by button pending since (ms), 0 = none */
 } Port;
 
 typedef struct
 {
+  u8 u8Mode, u8Tx;            /* IOLM_SMI_ETrackMode, TX power 0..31 */
+  u8 u8Test, u8Freq, u8Power, u8Pattern, u8Monitor; /* test mode: Settings request 6, 7 or 8, 0 = none */
+  int8_t s8Gain;              /* antenna gain (dB) */
+} Track;
+
+typedef struct
+{
   int iType, iDelay;
-  u8 u8Port, u8Len, au8[8];
+  u8 u8Port, u8Len, au8[52];
 } Ev;
 
 typedef struct
 {
   void *pvH, *apfu[5];
   int iN;
-  Ev asEv[8];
+  Ev asEv[24];
 } Job;
 
 typedef struct
 {
-  int iKind, iPorts;
+  int iKind, iPorts, iTracks, iDevs;
   Port asPort[NPORTS + 1];
   Dev asDev[NPORTS];
+  Track asTrack[NTRACKS + 1];
   u32 au32FSCP[2];
+  u8 u8MasterID, u8AHT, au8Block[10], u8ServTrack, u8ServMode; /* W-Master configuration */
+  u16 u16AdvConn, u16PairTimeout;
+  u8 au8Scan[4 + 9 * NWDEV];  /* ArgBlockWScanStatusList of the last scan */
+  int iScanLen;
+  long long i64ScanDone;
   void *apfu[5], *pfuLog;
   Job sJob;
 } M;
@@ -91,7 +112,7 @@ typedef struct
 typedef int (*Fn)(M *, int, P *);
 
 static pthread_mutex_t g_sMu = PTHREAD_MUTEX_INITIALIZER;
-static const char *g_apszKind[] = { "wired", "safety" };
+static const char *g_apszKind[] = { "wired", "safety", "wireless", "wireless-v11", "wireless-v113" };
 static const char g_szCom[] = "SIM-COM1";
 
 static long long i64Now(void)
@@ -150,6 +171,52 @@ static u8 u8Cyc(u8 u8Cfg_p, u8 u8Min_p)
   return u32Cyc(u8Cfg_p) > u32Cyc(u8Min_p) ? u8Cfg_p : u8Min_p;
 }
 
+static int boWireless(M *m)
+{
+  return m->iKind >= WIRELESS;
+}
+
+static int boV11(M *m)
+{
+  return m->iKind == WIRELESS || m->iKind == W11;
+}
+
+static int boV113(M *m)
+{
+  return m->iKind == WIRELESS || m->iKind == W113;
+}
+
+/* ---- radio link: level (dBm) from TX power 0..31 (-27..+4 dBm), path loss and antenna gain ---- */
+
+static int iRssi(u8 u8Tx_p, Dev *d, int iGain_p)
+{
+  return (u8Tx_p > 31 ? 31 : u8Tx_p) - 27 - d->u8Loss + iGain_p;
+}
+
+static int iClamp(int i_p, int iMax_p)
+{
+  return i_p < 0 ? 0 : i_p > iMax_p ? iMax_p : i_p;
+}
+
+static int iLqi(int iRssi_p)
+{
+  return iClamp((iRssi_p + 100) * 2, 100);
+}
+
+/* lost frames per mille */
+static u32 u32Pm(int iRssi_p)
+{
+  return (u32)iClamp((-80 - iRssi_p) * 40, 1000);
+}
+
+/* level at the master (sent by the device with its configured TX power) or at the device */
+static int iRssiAt(M *m, int p, Dev *d, int boMaster_p)
+{
+  u8 *c = m->asPort[p].au8Cfg;
+  Track *t = &m->asTrack[c[13]];
+  return iRssi(boMaster_p ? c[14] : t->u8Tx, d, t->s8Gain);
+}
+
 /* ---- events: collected during one call, delivered by a thread of their own ---- */
 
 static Ev *psEv(M *m, int iType_p, int iDelay_p, int iPort_p)
@@ -189,8 +256,14 @@ static void *pvRun(void *pv_p)
     if (e->iDelay > iAt)
       usleep((e->iDelay - iAt) * 1000);
     iAt = e->iDelay;
-    if (j->apfu[e->iType])
+    if (!j->apfu[e->iType])
+      continue;
+    if (e->iType <= EV_DEV)
       ((void (*)(void *, u8, P *))j->apfu[e->iType])(j->pvH, e->u8Port, &sP);
+    else if (e->iType == EV_SCANEND)
+      ((void (*)(void *))j->apfu[e->iType])(j->pvH);
+    else
+      ((void (*)(void *, P *))j->apfu[e->iType])(j->pvH, &sP);
   }
   free(j);
   return NULL;
@@ -240,7 +313,7 @@ static void vInitDev(M *m, Dev *d, int i)
 {
   char sz[33];
   d->u16Vid = 0x01A0;
-  d->u32Did = (u32)(m->iKind + 1) << 16 | (u32)(i + 1);
+  d->u32Did = (u32)((boWireless(m) ? WIRELESS : m->iKind) + 1) << 16 | (u32)(i + 1);
   d->u8Rev = 0x11;
   d->u8InLen = d->u8OutLen = (u8)(1 + i % 4);
   d->u8Rate = (u8)(2 + (i & 1));                       /* COM2 / COM3 */
@@ -248,7 +321,12 @@ static void vInitDev(M *m, Dev *d, int i)
   vPar(d, 12, 1, "\0\0", 2);
   vPar(d, 16, 0, "IOLinkSMI stand-in", -1);
   vPar(d, 17, 0, "simulated device", -1);
-  snprintf(sz, sizeof sz, "SIM-IOL-%d", i + 1);
+  vBE(d->au8Uid, d->u16Vid, 2);
+  vBE(d->au8Uid + 2, d->u32Did, 3);
+  d->au8Uid[8] = (u8)(i + 1);
+  d->u8SlotType = i == 2;
+  d->u8Loss = (u8)(50 + 8 * i);
+  snprintf(sz, sizeof sz, boWireless(m) ? "SIM-W-%d" : "SIM-IOL-%d", i + 1);
   vPar(d, 18, 0, sz, -1);
   snprintf(sz, sizeof sz, "%06X", (unsigned)d->u32Did);
   vPar(d, 19, 0, sz, -1);
@@ -264,7 +342,19 @@ static void vInitDev(M *m, Dev *d, int i)
 
 static Dev *psDevOf(M *m, int p)
 {
-  return m->asPort[p].psDev;
+  int i;
+  for (i = 0; boWireless(m) && i < m->iDevs; i++)
+    if (m->asDev[i].iPort == p)
+      return &m->asDev[i];
+  return boWireless(m) ? NULL : m->asPort[p].psDev;
+}
+
+/* a pairing by button is pending until the pairing timeout of the W-Master configuration */
+static int boPending(M *m, Port *o)
+{
+  if (o->i64Pairing && i64Now() > o->i64Pairing + 1000LL * m->u16PairTimeout)
+    o->i64Pairing = 0;
+  return o->i64Pairing != 0;
 }
 
 static int iStatus(M *m, int p, u16 *pu16Diag_p)
@@ -272,18 +362,24 @@ static int iStatus(M *m, int p, u16 *pu16Diag_p)
   Port *o = &m->asPort[p];
   u8 *c = o->au8Cfg;
   Dev *d = psDevOf(m, p);
+  int boW = boWireless(m), boCheck = boW ? (c[2] == 9 || c[2] == 11) && u32BE(c + 6, 2) : c[2] == 1 || c[2] == 6;
+  Track *t = c[13] >= 1 && c[13] <= m->iTracks ? &m->asTrack[c[13]] : NULL;
   *pu16Diag_p = 0;
-  switch (c[2])
+  switch (boW ? !!c[2] : c[2])
   {
     case 0: return ST_DEACT;
     case 3: case 7: return ST_DI;
     case 4: return ST_DO;
   }
-  if (!d || d->boBox || o->i64OffUntil > i64Now())
+  if (!d || d->boBox || o->i64OffUntil > i64Now() || (boW && (!t || !t->u8Mode || t->u8Test)))
+  {
+    if (boW && boPending(m, o))
+      return ST_PAIRING;
     *pu16Diag_p = 0x1800;                              /* no device */
-  else if ((c[2] == 1 || c[2] == 6) && u32BE(c + 6, 2) != d->u16Vid)
+  }
+  else if (boCheck && u32BE(c + 6, 2) != d->u16Vid)
     *pu16Diag_p = 0x1802;                              /* incorrect vendor ID */
-  else if ((c[2] == 1 || c[2] == 6) && u32BE(c + 8, 4) != d->u32Did)
+  else if (boCheck && u32BE(c + 8, 4) != d->u32Did)
     *pu16Diag_p = 0x1803;                              /* incorrect device ID */
   return *pu16Diag_p == 0x1800 ? ST_NODEV : *pu16Diag_p ? ST_DIAG : ST_OPERATE;
 }
@@ -311,11 +407,37 @@ static int iMasterIdent(M *m, int a, P *psP)
 {
   u8 b[12 + NPORTS] = { 0x00, 0x01, 0x01, 0xA0 };
   vBE(b + 4, 0x00010000u | (u32)(m->iKind + 1), 4);
-  b[8] = (u8)(m->iKind + 1);                           /* eMasterType_12_Port, eMasterType_Safety_12_Port */
-  b[9] = 0x05;                                         /* DeviceParBatch, PortPowerOffOn */
+  b[8] = (u8)(boWireless(m) ? 3 : m->iKind + 1);      /* eMasterType_12_Port, _Safety_12_Port, _Wireless */
+  b[9] = boWireless(m) ? 0x01 : 0x05;                  /* DeviceParBatch, PortPowerOffOn */
   b[11] = (u8)m->iPorts;
   memset(b + 12, m->iKind == SAFETY ? 2 : 0, m->iPorts); /* port type 2B / 1 */
   return iAns(psP, b, 12 + m->iPorts);
+}
+
+static int iPair(M *m, int p, u8 u8Cmd_p);
+
+/* wireless: WPortConfigList V1.1.3 [82 00 ...] as is, V1.1 [82 01 ...] into the V1.1.3 layout */
+static int iWPortConfig(M *m, int p, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock, *c = m->asPort[p].au8Cfg;
+  Dev *d;
+  if (boV113(m) && !boBad(psP, 0x8200, 32) && (!q[2] || (q[2] >= 8 && q[2] <= 11)))
+    memcpy(c, q, 32);
+  else if (boV11(m) && !boBad(psP, 0x8201, 30) && q[2] <= 2)
+  {
+    memcpy(c, q, 21);
+    c[2] = (u8)(q[2] ? 7 + 2 * q[2] : 0);              /* CYCLIC, ROAMING */
+    c[21] = c[22] = q[5];
+    memcpy(c + 23, q + 21, 9);
+  }
+  else
+    return E_PAR;
+  d = psDevOf(m, p);
+  if (d && (u32BE(c + 23, 4) | u32BE(c + 27, 4) | c[31]) && memcmp(c + 23, d->au8Uid, 9))
+    d->iPort = 0;                                      /* another device is configured */
+  if (c[2] == 8 || c[2] == 10)                         /* CYCLIC_AUTO, ROAMING_AUTO pair the configured device */
+    iPair(m, p, 1);
+  return OK;
 }
 
 static int iPortConfig(M *m, int p, P *psP)
@@ -324,6 +446,8 @@ static int iPortConfig(M *m, int p, P *psP)
   Port *o = &m->asPort[p];
   if (p < 1 || p > m->iPorts)
     return E_PAR;
+  if (boWireless(m))
+    return iWPortConfig(m, p, psP);
   if (!boBad(psP, 0x8000, 12) && q[2] <= 4)
   {
     memset(o->au8Cfg, 0, sizeof o->au8Cfg);
@@ -341,12 +465,23 @@ static int iPortConfig(M *m, int p, P *psP)
 static int iReadbackPortConfig(M *m, int p, P *psP)
 {
   u16 u16Id = u16Exp(psP);
-  u8 b[50];
-  if (p < 1 || p > m->iPorts || !(u16Id == 0x8000 || (u16Id == 0x8100 && m->iKind == SAFETY)))
+  u8 b[50], *c = m->asPort[p].au8Cfg;
+  Dev *d = boWireless(m) && p >= 1 && p <= m->iPorts ? psDevOf(m, p) : NULL;
+  if (boWireless(m) ? !((u16Id == 0x8201 && boV11(m)) || (u16Id == 0x8200 && boV113(m)))
+                    : !(u16Id == 0x8000 || (u16Id == 0x8100 && m->iKind == SAFETY)))
     return E_PAR;
-  memcpy(b, m->asPort[p].au8Cfg, sizeof b);
+  if (p < 1 || p > m->iPorts)
+    return E_PAR;
+  memcpy(b, c, sizeof b);
+  if (d)
+    memcpy(b + 23, d->au8Uid, 9);                      /* the paired device */
+  if (u16Id == 0x8201)
+  {
+    b[2] = (u8)(c[2] ? (c[2] < 10 ? 1 : 2) : 0);
+    memmove(b + 21, b + 23, 9);
+  }
   vBE(b, u16Id, 2);
-  return iAns(psP, b, u16Id == 0x8000 ? 12 : 50);
+  return iAns(psP, b, u16Id == 0x8000 ? 12 : u16Id == 0x8100 ? 50 : u16Id == 0x8200 ? 32 : 30);
 }
 
 static int iPortStatus(M *m, int p, P *psP)
@@ -356,7 +491,10 @@ static int iPortStatus(M *m, int p, P *psP)
   int iSt, boOp, boHas;
   Port *o = &m->asPort[p];
   Dev *d;
-  if (p < 1 || p > m->iPorts || !(u16Id == 0x9000 || (u16Id == 0x9100 && m->iKind == SAFETY)))
+  if (boWireless(m) ? !((u16Id == 0x9202 && boV11(m)) || (u16Id == 0x9200 && boV113(m)))
+                    : !(u16Id == 0x9000 || (u16Id == 0x9100 && m->iKind == SAFETY)))
+    return E_PAR;
+  if (p < 1 || p > m->iPorts)
     return E_PAR;
   iSt = iStatus(m, p, &u16D);
   d = psDevOf(m, p);
@@ -373,8 +511,9 @@ static int iPortStatus(M *m, int p, P *psP)
   }
   if (boOp)
   {
-    b[5] = d->u8Rate;
-    b[6] = u8Cyc(o->au8Cfg[5], d->u8MinCyc);
+    /* transmission rate; wireless V1.1: link quality, V1.1.3: cycle time out (cycle time in follows) */
+    b[5] = !boWireless(m) ? d->u8Rate : u16Id == 0x9202 ? (u8)iLqi(iRssiAt(m, p, d, 1)) : u8Cyc(o->au8Cfg[21], d->u8MinCyc);
+    b[6] = u8Cyc(o->au8Cfg[u16Id == 0x9200 ? 22 : 5], d->u8MinCyc);
     b[7] = d->u8InLen;
     b[8] = d->u8OutLen;
   }
@@ -425,6 +564,7 @@ static int iPDOut(M *m, int p, P *psP)
   memset(o->au8Out, 0, sizeof o->au8Out);
   memcpy(o->au8Out, q + 4, q[3] < d->u8OutLen ? q[3] : d->u8OutLen);
   o->u8OE = q[2];
+  d->u32Frames++;
   if (o->u8OE)
   {
     memset(d->au8In, 0, sizeof d->au8In);
@@ -436,7 +576,7 @@ static int iPDOut(M *m, int p, P *psP)
 static int iPDInIQ(M *m, int p, P *psP)
 {
   u8 b[3] = { 0x1F, 0xFE };
-  if (p < 1 || p > m->iPorts)
+  if (boWireless(m) || p < 1 || p > m->iPorts)
     return E_PAR;
   b[2] = m->asPort[p].u8IQ;
   return iAns(psP, b, 3);
@@ -444,7 +584,7 @@ static int iPDInIQ(M *m, int p, P *psP)
 
 static int iPDOutIQ(M *m, int p, P *psP)
 {
-  if (p < 1 || p > m->iPorts || boBad(psP, 0x1FFF, 3))
+  if (boWireless(m) || p < 1 || p > m->iPorts || boBad(psP, 0x1FFF, 3))
     return E_PAR;
   m->asPort[p].u8IQ = psP->pu8ArgBlock[2];
   return OK;
@@ -543,6 +683,19 @@ static int iRead(M *m, int p, Dev *d, u16 u16Idx_p, u8 u8Sub_p, u8 *pu8_p)
   }
   if (u8Sub_p)
     return -1;
+  if (boWireless(m) && (u16Idx_p == 0x5003 || u16Idx_p == 0x5010)) /* link quality, quality indicator */
+  {
+    pu8_p[0] = (u8)iLqi(iRssiAt(m, p, d, 0));
+    return 1;
+  }
+  if (boWireless(m) && u16Idx_p == 0x5011)             /* errors and frames since the last read */
+  {
+    u32 u32F = d->u32Frames - d->au32Base[2];
+    d->au32Base[2] = d->u32Frames;
+    vBE(pu8_p, (u32)iClamp((int)(u32F * u32Pm(iRssiAt(m, p, d, 0)) / 1000), 0xFFFF), 2);
+    vBE(pu8_p + 2, (u32)iClamp((int)u32F, 0xFFFF), 2);
+    return 4;
+  }
   if (u16Idx_p == 40 || u16Idx_p == 41)                /* process data input / output */
   {
     iN = u16Idx_p == 40 ? d->u8InLen : d->u8OutLen;
@@ -591,8 +744,9 @@ static int iCommand(M *m, int p, Dev *d, u8 u8Cmd_p)
     case 0x80: case 0x81:                              /* device / application reset */
       memset(d->au8In, 0, sizeof d->au8In);
       return OK;
-    case 0x83:                                         /* back to box */
-      d->boBox = 1;
+    case 0x83:                                         /* back to box: wired silent, wireless unpaired */
+      d->boBox = !boWireless(m);
+      d->iPort = 0;
       /* fall through */
     case 0x82:                                         /* restore factory settings */
       vDefaults(d);
@@ -676,7 +830,7 @@ static int iPowerOffOn(M *m, int p, P *psP)
   Port *o = &m->asPort[p];
   u16 u16Off, u16On;
   int iMs = (int)u32BE(q + 3, 2), iOff, iOn;
-  if (p < 1 || p > m->iPorts || boBad(psP, 0x7003, 5) || q[2] > 2)
+  if (boWireless(m) || p < 1 || p > m->iPorts || boBad(psP, 0x7003, 5) || q[2] > 2)
     return E_PAR;
   if (q[2] == 2)
   {
@@ -702,6 +856,340 @@ static int iPowerOffOn(M *m, int p, P *psP)
   return OK;
 }
 
+/* ---- wireless master ---- */
+
+/* a pending pairing by button binds the next unpaired device */
+static void vBindPending(M *m)
+{
+  int p, i;
+  for (p = 1; p <= m->iPorts; p++)
+    for (i = 0; boPending(m, &m->asPort[p]) && i < m->iDevs; i++)
+      if (!m->asDev[i].iPort)
+      {
+        m->asDev[i].iPort = p;
+        m->asPort[p].i64Pairing = 0;
+      }
+}
+
+/* IOLM_SMI_EPairCmd: 1 by unique ID, 2 by button, 3 unpair, 4 abort */
+static int iPair(M *m, int p, u8 u8Cmd_p)
+{
+  Port *o = &m->asPort[p];
+  Dev *d = psDevOf(m, p), *n = NULL;
+  int i;
+  if (u8Cmd_p == 1)
+  {
+    for (i = 0; i < m->iDevs; i++)
+      if (!memcmp(m->asDev[i].au8Uid, o->au8Cfg + 23, 9))
+        n = &m->asDev[i];
+    if (!n || (n->iPort && n->iPort != p))
+      return n ? E_BUSY : E_PAR;
+  }
+  else if (u8Cmd_p < 2 || u8Cmd_p > 4)
+    return E_PAR;
+  if (u8Cmd_p != 4 && d)
+    d->iPort = 0;
+  if (n)
+    n->iPort = p;
+  o->i64Pairing = u8Cmd_p == 2 ? i64Now() : 0;
+  vBindPending(m);
+  return OK;
+}
+
+/* ArgBlockWPairing [72 00 command], no answer block */
+static int iPairing(M *m, int p, P *psP, int boOk_p)
+{
+  if (!boOk_p || p < 1 || p > m->iPorts || boBad(psP, 0x7200, 3))
+    return E_PAR;
+  psP->u16Len = 0;
+  return iPair(m, p, psP->pu8ArgBlock[2]);
+}
+
+static int iPortPairing(M *m, int p, P *psP)
+{
+  return iPairing(m, p, psP, boV11(m));
+}
+
+static int iWPortPairing(M *m, int p, P *psP)
+{
+  return iPairing(m, p, psP, boV113(m));
+}
+
+/* ArgBlockWMasterConfig V1.1 [02 00 masterID AHT blocklist(10) pairingtimeout(2, as written)] */
+static int iMasterConfig(M *m, int a, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock;
+  if (!boV11(m) || boBad(psP, 0x0200, 16))
+    return E_PAR;
+  m->u8MasterID = q[2];
+  m->u8AHT = q[3];
+  memcpy(m->au8Block, q + 4, 10);
+  m->u16PairTimeout = (u16)(q[14] | q[15] << 8);
+  return OK;
+}
+
+static int iReadbackMasterConfig(M *m, int a, P *psP)
+{
+  u8 b[16] = { 0x02, 0x00, m->u8MasterID, m->u8AHT };
+  if (!boV11(m))
+    return E_PAR;
+  memcpy(b + 4, m->au8Block, 10);
+  b[14] = (u8)m->u16PairTimeout;
+  b[15] = (u8)(m->u16PairTimeout >> 8);
+  return iAns(psP, b, 16);
+}
+
+/* ArgBlockWMasterConfigV113 [02 00 masterID advconn(2) blocklist(10) pairingtimeout res servicetrack mode tracks txpower...] */
+static int iWMasterConfig(M *m, int a, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock;
+  int t;
+  if (!boV113(m) || boBad(psP, 0x0200, 20) || q[19] > m->iTracks || psP->u16Len < 20 + q[19])
+    return E_PAR;
+  m->u8MasterID = q[2];
+  m->u16AdvConn = (u16)u32BE(q + 3, 2);
+  memcpy(m->au8Block, q + 5, 10);
+  m->u16PairTimeout = q[15];
+  m->u8ServTrack = q[17];
+  m->u8ServMode = q[18];
+  for (t = 0; t < q[19]; t++)
+    m->asTrack[t + 1].u8Tx = q[20 + t];
+  return OK;
+}
+
+static int iReadbackWMasterConfig(M *m, int a, P *psP)
+{
+  u8 b[20 + NTRACKS] = { 0x02, 0x00, m->u8MasterID };
+  int t;
+  if (!boV113(m))
+    return E_PAR;
+  vBE(b + 3, m->u16AdvConn, 2);
+  memcpy(b + 5, m->au8Block, 10);
+  b[15] = (u8)(m->u16PairTimeout > 255 ? 255 : m->u16PairTimeout);
+  b[17] = m->u8ServTrack;
+  b[18] = m->u8ServMode;
+  b[19] = (u8)m->iTracks;
+  for (t = 1; t <= m->iTracks; t++)
+    b[19 + t] = m->asTrack[t].u8Tx;
+  return iAns(psP, b, 20 + m->iTracks);
+}
+
+static u8 u8TrackMode(M *m, int t)
+{
+  return m->u8ServMode && m->u8ServTrack == t ? 3 : m->asTrack[t].u8Mode; /* IOLM_SMI_E_TRACK_SERVICE */
+}
+
+/* ArgBlockWTrackConfigList [82 00 mode txpower] (V1.1) */
+static int iTrackConfig(M *m, int t, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock;
+  if (!boV11(m) || t < 1 || t > m->iTracks || boBad(psP, 0x8200, 4) || q[2] > 3)
+    return E_PAR;
+  m->asTrack[t].u8Mode = q[2];
+  m->asTrack[t].u8Tx = q[3];
+  return OK;
+}
+
+static int iTrackAns(M *m, int t, P *psP, u16 u16Id_p)
+{
+  u8 b[4];
+  if (!boV11(m) || t < 1 || t > m->iTracks)
+    return E_PAR;
+  vBE(b, u16Id_p, 2);
+  b[2] = u8TrackMode(m, t);
+  b[3] = m->asTrack[t].u8Tx;
+  return iAns(psP, b, 4);
+}
+
+static int iReadbackTrackConfig(M *m, int t, P *psP)
+{
+  return iTrackAns(m, t, psP, 0x8200);
+}
+
+static int iTrackStatus(M *m, int t, P *psP)
+{
+  return iTrackAns(m, t, psP, 0x9200);                 /* ArgBlockWTrackStatusList */
+}
+
+/* ArgBlockWScan [82 02 txpower] (V1.1): every unpaired device in reach, then the end */
+static int iScan(M *m, int a, P *psP)
+{
+  int i, k = 0;
+  Ev *e;
+  if (!boV11(m) || boBad(psP, 0x8202, 3))
+    return E_PAR;
+  for (i = 0; i < m->iDevs; i++)
+  {
+    Dev *d = &m->asDev[i];
+    if (d->iPort || iRssi(psP->pu8ArgBlock[2], d, 0) < -92)
+      continue;
+    e = psEv(m, EV_SCANRES, 20 * ++k, 0);              /* ArgBlockScanResult [92 01 uniqueID slottype revision] */
+    e->au8[0] = 0x92;
+    e->au8[1] = 0x01;
+    memcpy(e->au8 + 2, d->au8Uid, 9);
+    e->au8[11] = d->u8SlotType;
+    e->au8[12] = d->u8Rev;
+    e->u8Len = 13;
+  }
+  psEv(m, EV_SCANEND, 20 * (k + 1), 0);
+  return OK;
+}
+
+/* ArgBlockWScanConfigList [82 01 txpower behavior] (V1.1.3): after SCAN_MS the status
+   [92 01 2 count uniqueIDs] lists the devices in reach, unpaired ones only when behavior is 0 */
+static int iWScanConfig(M *m, int a, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock, *b = m->au8Scan;
+  int i;
+  Ev *e;
+  if (!boV113(m) || boBad(psP, 0x8201, 4))
+    return E_PAR;
+  b[2] = 2;
+  b[3] = 0;
+  for (i = 0; i < m->iDevs; i++)
+    if ((!m->asDev[i].iPort || q[3]) && iRssi(q[2], &m->asDev[i], 0) >= -92)
+      memcpy(b + 4 + 9 * b[3]++, m->asDev[i].au8Uid, 9);
+  m->iScanLen = 4 + 9 * b[3];
+  m->i64ScanDone = i64Now() + SCAN_MS;
+  e = psEv(m, EV_SCANSTAT, SCAN_MS, 0);
+  memcpy(e->au8, b, m->iScanLen);
+  e->u8Len = (u8)m->iScanLen;
+  return OK;
+}
+
+/* scan status: 0 no scan yet, 1 scanning, 2 done */
+static int iWScanStatus(M *m, int a, P *psP)
+{
+  u8 b[4] = { 0x92, 0x01, 1, 0 };
+  if (!boV113(m))
+    return E_PAR;
+  return i64Now() < m->i64ScanDone ? iAns(psP, b, 4) : iAns(psP, m->au8Scan, m->iScanLen);
+}
+
+/* ArgBlockWTrackStatusListV113 [92 02 (mode txpower) per track]: track t, all when 0 */
+static int iWTrackStatus(M *m, int t, P *psP)
+{
+  u8 b[2 + 2 * NTRACKS] = { 0x92, 0x02 };
+  int i, iN = 2;
+  if (!boV113(m) || t > m->iTracks)
+    return E_PAR;
+  for (i = t ? t : 1; i <= (t ? t : m->iTracks); i++, iN += 2)
+  {
+    b[iN] = u8TrackMode(m, i);
+    b[iN + 1] = m->asTrack[i].u8Tx;
+  }
+  return iAns(psP, b, iN);
+}
+
+/* ArgBlockWQualityStatusListV113 [92 03 (LQI_M RSSI_M LQI_D RSSI_D) per port]: port p, all when 0 */
+static int iWQualityStatus(M *m, int p, P *psP)
+{
+  u8 b[2 + 4 * NPORTS] = { 0x92, 0x03 };
+  int i, iN = 2;
+  Dev *d;
+  if (!boV113(m) || p > m->iPorts)
+    return E_PAR;
+  for (i = p ? p : 1; i <= (p ? p : m->iPorts); i++, iN += 4)
+  {
+    int iM = (d = psOp(m, i)) ? iRssiAt(m, i, d, 1) : 0, iD = d ? iRssiAt(m, i, d, 0) : 0;
+    b[iN] = d ? (u8)iLqi(iM) : 0xFF;                   /* no link: out of range */
+    b[iN + 1] = d ? (u8)iM : 0x7F;
+    b[iN + 2] = d ? (u8)iLqi(iD) : 0xFF;
+    b[iN + 3] = d ? (u8)iD : 0x7F;
+  }
+  return iAns(psP, b, iN);
+}
+
+/* the operating device in slot s of track t */
+static Dev *psSlot(M *m, int t, int s, int *piPort_p)
+{
+  int p;
+  for (p = 1; p <= m->iPorts; p++)
+    if (m->asPort[p].au8Cfg[13] == t && m->asPort[p].au8Cfg[12] == s && psOp(m, p))
+      return psDevOf(m, *piPort_p = p);
+  return NULL;
+}
+
+/* parameter pages 1..4 per slot: 1 lost frames (u16 LE, 0xFFFF empty slot) since the last read,
+   2 the same followed by 5 rows of frames still lost after 1..5 retries, 3/4 RSSI at master/device (s8) */
+static int iPage(M *m, int t, u8 u8Page_p, P *psP)
+{
+  u8 b[96];
+  int s, j, p = 0;
+  for (s = 0; s < 8; s++)
+  {
+    Dev *d = psSlot(m, t, s, &p);
+    u32 u32L = 0xFFFF, u32P = 0;
+    if (u8Page_p >= 3)
+    {
+      b[s] = d ? (u8)iRssiAt(m, p, d, u8Page_p == 3) : 0x80;
+      continue;
+    }
+    if (d)
+    {
+      u32P = u32Pm(iRssiAt(m, p, d, 1));
+      u32L = (u32)iClamp((int)((d->u32Frames - d->au32Base[u8Page_p - 1]) * u32P / 1000), 0xFFFF);
+      d->au32Base[u8Page_p - 1] = d->u32Frames;
+    }
+    for (j = 0; j < (u8Page_p == 2 ? 6 : 1); j++, u32L = d ? u32L * u32P / 1000 : u32L)
+    {
+      b[16 * j + 2 * s] = (u8)u32L;
+      b[16 * j + 2 * s + 1] = (u8)(u32L >> 8);
+    }
+  }
+  return iAns(psP, b, u8Page_p == 1 ? 16 : u8Page_p == 2 ? 96 : 8);
+}
+
+/* Settings: the first octet selects the request; controller 2t-1 is track t, 0 the master */
+static int iSettings(M *m, int c, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock, b[6] = { 0x02, 0x49, 0x4F, m->u8MasterID, 0x00, (u8)((c + 1) / 2) };
+  int t = c & 1 ? (c + 1) / 2 : 0, i;
+  Track *k = &m->asTrack[t <= m->iTracks ? t : 0];
+  if (!boWireless(m) || !psP->u16Len)
+    return E_PAR;
+  if (q[0] == 9 || q[0] == 23)                         /* reset master, AHT trigger */
+  {
+    for (i = 0; q[0] == 9 && i <= m->iTracks; i++)
+      m->asTrack[i].u8Test = m->asTrack[i].u8Monitor = m->asTrack[i].s8Gain = 0;
+    for (i = 0; q[0] == 9 && i < m->iDevs; i++)
+      m->asDev[i].au32Base[0] = m->asDev[i].au32Base[1] = m->asDev[i].au32Base[2] = m->asDev[i].u32Frames;
+    return iAns(psP, b, 0);
+  }
+  if (!t || t > m->iTracks)
+    return E_PAR;
+  switch (q[0])
+  {
+    case 1: case 2: case 3: case 4:
+      return iPage(m, t, q[0], psP);
+    case 5:                                            /* track temperature (s8) */
+      b[0] = (u8)(25 + k->u8Tx / 4 + (k->u8Test == 7 ? 10 : 0));
+      return iAns(psP, b, 1);
+    case 6: case 7: case 8:                            /* RX test [6 f], TX test [7 f power pattern], single frequency [8 f] */
+      if (psP->u16Len < (q[0] == 7 ? 4 : 2) || q[1] > 80)
+        return E_PAR;
+      k->u8Test = q[0];
+      k->u8Freq = q[1];
+      k->u8Power = q[0] == 7 ? q[2] : 0;
+      k->u8Pattern = q[0] == 7 ? q[3] : 0;
+      b[0] = 0;                                        /* IOL_EErrorInfo */
+      return iAns(psP, b, 1);
+    case 10:                                           /* antenna gain [10 gain] */
+      if (psP->u16Len < 2)
+        return E_PAR;
+      k->s8Gain = (int8_t)q[1];
+      return iAns(psP, b, 0);
+    case 0x0C:                                         /* frame monitor [0C on/off] */
+      if (psP->u16Len < 2 || q[1] > 1)
+        return E_PAR;
+      k->u8Monitor = q[1];
+      return iAns(psP, b, 0);
+    case 0x11:                                         /* W-module ID */
+      return iAns(psP, b, 6);
+  }
+  return E_PAR;
+}
+
 /* ---- connection and exports ---- */
 
 static M *psOpen(void)
@@ -710,17 +1198,29 @@ static M *psOpen(void)
   int i, k = 0;
   M *m;
   if (psz && *psz)
-    for (k = 0; k < 2 && strcmp(psz, g_apszKind[k]); k++)
+    for (k = 0; k < 5 && strcmp(psz, g_apszKind[k]); k++)
       ;
-  if (k == 2 || !(m = calloc(1, sizeof *m)))
+  if (k == 5 || !(m = calloc(1, sizeof *m)))
     return NULL;
   m->iKind = k;
-  m->iPorts = NPORTS;
-  for (i = 0; i < NPORTS - 1; i++)                     /* the last port stays empty */
+  m->iTracks = boWireless(m) ? NTRACKS : 0;
+  m->iPorts = boWireless(m) ? 8 * NTRACKS : 8;
+  m->iDevs = boWireless(m) ? NWDEV : m->iPorts - 1;   /* wired: the last port stays empty */
+  for (i = 0; i < m->iDevs; i++)
   {
     vInitDev(m, &m->asDev[i], i);
-    m->asPort[i + 1].psDev = &m->asDev[i];
+    m->asPort[i + 1].psDev = boWireless(m) ? NULL : &m->asDev[i];
   }
+  for (i = 1; i <= m->iTracks; i++)
+  {
+    m->asTrack[i].u8Mode = 1;                          /* IOLM_SMI_E_TRACK_ON */
+    m->asTrack[i].u8Tx = 31;
+  }
+  m->u8MasterID = 1;
+  m->u16PairTimeout = 60;
+  m->au8Scan[0] = 0x92;
+  m->au8Scan[1] = 0x01;
+  m->iScanLen = 4;
   return m;
 }
 
@@ -790,6 +1290,7 @@ static int iSet(void *h, void **ppv_p, void *pfu_p)
 
 #define EXPORT0(name, fn) int name(void *h, P *psP) { return iCall(fn, h, 0, psP); }
 #define EXPORT(name, fn) int name(void *h, u8 a, P *psP) { return iCall(fn, h, a, psP); }
+#define EXPORT16(name, fn) int name(void *h, u16 a, P *psP) { return iCall(fn, h, a, psP); }
 #define EXPORTCB(name, field) int name(void *h, void *pfu) { return iSet(h, h ? (void **)&((M *)h)->field : NULL, pfu); }
 
 EXPORT0(IOLM_SMI_eMasterIdentification, iMasterIdent)
@@ -810,6 +1311,21 @@ EXPORT(IOLM_SMI_eFSPDIn, iFSPDIn)
 EXPORT(IOLM_SMI_eFSPDOut, iFSPDOut)
 EXPORT(IOLM_SMI_eFSPDInOut, iFSPDInOut)
 EXPORT(IOLM_SMI_ePortPowerOffOn, iPowerOffOn)
+EXPORT(IOLM_SMI_ePortPairing, iPortPairing)
+EXPORT(IOLM_SMI_eWPortPairing, iWPortPairing)
+EXPORT0(IOLM_SMI_eMasterConfiguration, iMasterConfig)
+EXPORT0(IOLM_SMI_eReadbackMasterConfiguration, iReadbackMasterConfig)
+EXPORT0(IOLM_SMI_eWMasterConfiguration, iWMasterConfig)
+EXPORT0(IOLM_SMI_eReadbackWMasterConfiguration, iReadbackWMasterConfig)
+EXPORT16(IOLM_SMI_eTrackConfiguration, iTrackConfig)
+EXPORT16(IOLM_SMI_eReadbackTrackConfiguration, iReadbackTrackConfig)
+EXPORT16(IOLM_SMI_eTrackStatus, iTrackStatus)
+EXPORT0(IOLM_SMI_eScan, iScan)
+EXPORT0(IOLM_SMI_eWScanConfig, iWScanConfig)
+EXPORT0(IOLM_SMI_eWScanStatus, iWScanStatus)
+EXPORT16(IOLM_SMI_eWTrackStatus, iWTrackStatus)
+EXPORT16(IOLM_SMI_eWQualityStatus, iWQualityStatus)
+EXPORT16(IOLM_eSettings, iSettings)
 EXPORTCB(IOLM_SMI_eSetPortEventCallback, apfu[EV_PORT])
 EXPORTCB(IOLM_SMI_eSetDeviceEventCallback, apfu[EV_DEV])
 EXPORTCB(IOLM_SMI_eSetTrackScanResultCallback, apfu[EV_SCANRES])
