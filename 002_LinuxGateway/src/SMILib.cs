@@ -102,6 +102,12 @@ namespace IOLM_SMI
     /*! Maximum number of addressable ports  */
     public const ushort u16MaxAddressablePorts_p = 40;
 
+    /*! Dimensions of the test mode counters: tracks, slots per track, channels, retry counters */
+    const byte u8TestmodeTracks = 5;
+    const byte u8TestmodeSlots = 8;
+    const byte u8TestmodeChannels = 80;
+    const byte u8TestmodeRetries = 5;
+
     /*! \brief  Function to close the connection to an IO-Link master.
           \param[in]  pvHandle_p  context used to distinguish different IO-Link master connections
 
@@ -2556,6 +2562,183 @@ namespace IOLM_SMI
       Marshal.FreeHGlobal(arg);
 
       return eResult;
+    }
+
+    /*! \brief Function for reading the error counter of each channel of a track (test mode)
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  i32TrackPort_p  port of the track that answers, 1..2
+           \param[out] au16ErrorCounter_p  error counter [track - 1, channel], 0xFFFF where unknown
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeReadChannel(int i32Track_p, int i32TrackPort_p, out UInt16[,] au16ErrorCounter_p)
+    {
+      byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY };
+      au16ErrorCounter_p = new UInt16[u8TestmodeTracks, u8TestmodeChannels];
+      for (int i32Channel = 0; i32Channel < u8TestmodeChannels; i32Channel++)
+      {
+        for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
+        {
+          au16ErrorCounter_p[i32Track, i32Channel] = 0xFFFF;
+        }
+      }
+
+      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + i32TrackPort_p, ref au8Data);
+      if (eResult == IOL_EErrorType.IOL_NO_ERROR)
+      {
+        for (int i32Channel = 0; (i32Channel < u8TestmodeChannels) && (i32Channel < au8Data.Length / 2); i32Channel++)
+        {
+          au16ErrorCounter_p[i32Track_p - 1, i32Channel] = (UInt16)(au8Data[i32Channel * 2] | (au8Data[(i32Channel * 2) + 1] << 8));
+        }
+      }
+      return eResult;
+    }
+
+    /*! \brief Function for reading the error and retry counters of each slot of a track (test mode)
+           \param[in]  i32Track_p  track number 1..5
+           \param[out] au16PeakErrorRate_p  errors per 4096 frames [track - 1, slot], 0xFFFF where unknown
+           \param[out] au16RetryCounter_p  retry counters [retry - 1, track - 1, slot], 0xFFFF where unknown
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeReadErrorCounter(int i32Track_p, out UInt16[,] au16PeakErrorRate_p, out UInt16[,,] au16RetryCounter_p)
+    {
+      byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP };
+      au16PeakErrorRate_p = new UInt16[u8TestmodeTracks, u8TestmodeSlots];
+      au16RetryCounter_p = new UInt16[u8TestmodeRetries, u8TestmodeTracks, u8TestmodeSlots];
+
+      for (int i32Slot = 0; i32Slot < u8TestmodeSlots; i32Slot++)
+      {
+        for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
+        {
+          au16PeakErrorRate_p[i32Track, i32Slot] = 0xFFFF;
+          for (int i32Retry = 0; i32Retry < u8TestmodeRetries; i32Retry++)
+          {
+            au16RetryCounter_p[i32Retry, i32Track, i32Slot] = 0xFFFF;
+          }
+        }
+      }
+
+      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      if ((eResult == IOL_EErrorType.IOL_NO_ERROR) && (au8Data.Length >= 2 * u8TestmodeSlots))
+      {
+        for (int i32Slot = 0; i32Slot < u8TestmodeSlots; i32Slot++)
+        {
+          au16PeakErrorRate_p[i32Track_p - 1, i32Slot] = (UInt16)(au8Data[i32Slot * 2] | (au8Data[(i32Slot * 2) + 1] << 8));
+          // the retry counters follow the error counters, if the master sends them
+          for (int i32Retry = 0; (i32Retry < u8TestmodeRetries) && (au8Data.Length >= 2 * u8TestmodeSlots * (u8TestmodeRetries + 1)); i32Retry++)
+          {
+            int i32Offset = (2 * u8TestmodeSlots * (i32Retry + 1)) + (i32Slot * 2);
+            au16RetryCounter_p[i32Retry, i32Track_p - 1, i32Slot] = (UInt16)(au8Data[i32Offset] | (au8Data[i32Offset + 1] << 8));
+          }
+        }
+      }
+      return eResult;
+    }
+
+    /*! \brief Function for reading the RSSI of the master of each slot of a track (test mode)
+           \param[in]  i32Track_p  track number 1..5
+           \param[out] au8RssiMaster_p  RSSI of the master per slot (s8)
+           \param[out] au8RssiDevice_p  the request of the device RSSI per slot, which the caller sends through Settings
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestModeReadRssi(int i32Track_p, out byte[] au8RssiMaster_p, out byte[] au8RssiDevice_p)
+    {
+      au8RssiMaster_p = new byte[] { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_RSSI };
+      au8RssiDevice_p = new byte[] { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_DEVICE_RSSI };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8RssiMaster_p);
+    }
+
+    /*! \brief Function for starting the continuous TX test mode of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  u8TxPower_p  TX power
+           \param[in]  i32Frequency_p  frequency as offset relative to 2400 MHz
+           \param[in]  eTestPattern_p  test pattern
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeStartTx(int i32Track_p, byte u8TxPower_p, int i32Frequency_p, IOL_ETestmodeTxTestPattern eTestPattern_p)
+    {
+      byte[] au8Data = { 7, (byte)i32Frequency_p, u8TxPower_p, (byte)eTestPattern_p };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+    }
+
+    /*! \brief Function for starting the continuous RX test mode of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  i32Frequency_p  frequency as offset relative to 2400 MHz
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeStartRx(int i32Track_p, int i32Frequency_p)
+    {
+      byte[] au8Data = { 6, (byte)i32Frequency_p };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+    }
+
+    /*! \brief Function for starting the single frequency test mode of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  i32Frequency_p  frequency as offset relative to 2400 MHz
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeStartSingleFrequency(int i32Track_p, int i32Frequency_p)
+    {
+      byte[] au8Data = { 8, (byte)i32Frequency_p };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+    }
+
+    /*! \brief Function for resetting the master, which ends every test mode
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeResetMaster()
+    {
+      byte[] au8Data = { 9 };
+      return Settings(0, ref au8Data);
+    }
+
+    /*! \brief Function for setting the antenna gain of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  u8Gain_p  antenna gain
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeSetAntennaGain(int i32Track_p, byte u8Gain_p)
+    {
+      byte[] au8Data = { 10, u8Gain_p };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+    }
+
+    /*! \brief Function for reading the temperature of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[out] s8Temperature_p  temperature in degree Celsius
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeGetTemperature(int i32Track_p, out sbyte s8Temperature_p)
+    {
+      byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_TRACK_TEMPERATURE };
+      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      s8Temperature_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? (sbyte)au8Data[0] : (sbyte)0;
+      return eResult;
+    }
+
+    /*! \brief Function for reading the channel spacing of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[out] u8Spacing_p  spacing in use, MHz
+           \param[out] u8SpacingRequested_p  spacing requested by TestmodeSetSpacing, used after the next W-Master configuration
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeGetSpacing(int i32Track_p, out byte u8Spacing_p, out byte u8SpacingRequested_p)
+    {
+      byte[] au8Data = { 0x12 };
+      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      u8Spacing_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? au8Data[0] : (byte)0;
+      u8SpacingRequested_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? au8Data[1] : (byte)0;
+      return eResult;
+    }
+
+    /*! \brief Function for requesting the channel spacing of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in]  u8Spacing_p  spacing in MHz
+           \retval    #IOL_NO_ERROR  on success
+           */
+    public IOL_EErrorType TestmodeSetSpacing(int i32Track_p, byte u8Spacing_p)
+    {
+      byte[] au8Data = { 0x13, u8Spacing_p };
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
     }
 
     public IOL_EErrorType ResetToDefaults(int u8Controller_p)

@@ -121,24 +121,24 @@ namespace IOLM_SMI
         IOLM_SMI_E_FrameMonitoringMainCommand = 0x0C,
     };
 
-    /// <summary> Test pattern of the TX test mode</summary>
+    /// <summary> Test pattern of the TX test mode: the pattern octet of the request</summary>
     public enum IOL_ETestmodeTxTestPattern
     {
-        IOL_TXTEST_PATTERN_00       = 0,
-        IOL_TXTEST_PATTERN_FF       = 1,
-        IOL_TXTEST_PATTERN_55       = 2,
-        IOL_TXTEST_PATTERN_AA       = 3,
-        IOL_TXTEST_PATTERN_PN9      = 4,
+        IOL_TXTEST_PATTERN_00       = 0x00,
+        IOL_TXTEST_PATTERN_FF       = 0xFF,
+        IOL_TXTEST_PATTERN_55       = 0x55,
+        IOL_TXTEST_PATTERN_AA       = 0xAA,
+        IOL_TXTEST_PATTERN_PN9      = 0x09,
     };
 
     /// <summary> Parameter pages of the Settings request</summary>
     public enum IOLM_SMI_EParamPageType
     {
-        IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY      = 1,    ///< error counter per slot, u16 little endian
-        IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP  = 2,    ///< retry and error counters per channel
-        IOLM_SMI_PARAMPAGE_MASTER_RSSI              = 3,    ///< RSSI of the master per slot, s8
-        IOLM_SMI_PARAMPAGE_DEVICE_RSSI              = 4,    ///< RSSI of the devices per slot, s8
-        IOLM_SMI_PARAMPAGE_TRACK_TEMPERATURE        = 5,    ///< temperature of the track, s8
+        IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY      = 1,    ///< error counter per channel, u16 little endian
+        IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP  = 2,    ///< error counter per slot, then 5 retry counters per slot, u16 little endian
+        IOLM_SMI_PARAMPAGE_TRACK_TEMPERATURE        = 3,    ///< temperature of the track, s8
+        IOLM_SMI_PARAMPAGE_MASTER_RSSI              = 4,    ///< RSSI of the master per slot, s8
+        IOLM_SMI_PARAMPAGE_DEVICE_RSSI              = 5,    ///< RSSI of the devices per slot, s8
     };
 
     /// <summary> Master types of the master identification</summary>
