@@ -77,6 +77,7 @@ typedef struct
 {
   u8 u8Mode, u8Tx;            /* IOLM_SMI_ETrackMode, TX power 0..31 */
   u8 u8Test, u8Freq, u8Power, u8Pattern, u8Monitor; /* test mode: Settings request 6, 7 or 8, 0 = none */
+  u8 u8Spacing, u8SpacingReq; /* channel spacing (MHz) in use and requested */
   int8_t s8Gain;              /* antenna gain (dB) */
 } Track;
 
@@ -916,11 +917,20 @@ static int iWPortPairing(M *m, int p, P *psP)
 }
 
 /* ArgBlockWMasterConfig V1.1 [02 00 masterID AHT blocklist(10) pairingtimeout(2, as written)] */
+/* a W-Master configuration puts the requested channel spacing to use */
+static void vSpacing(M *m)
+{
+  int t;
+  for (t = 1; t <= m->iTracks; t++)
+    m->asTrack[t].u8Spacing = m->asTrack[t].u8SpacingReq;
+}
+
 static int iMasterConfig(M *m, int a, P *psP)
 {
   u8 *q = psP->pu8ArgBlock;
   if (!boV11(m) || boBad(psP, 0x0200, 16))
     return E_PAR;
+  vSpacing(m);
   m->u8MasterID = q[2];
   m->u8AHT = q[3];
   memcpy(m->au8Block, q + 4, 10);
@@ -946,6 +956,7 @@ static int iWMasterConfig(M *m, int a, P *psP)
   int t;
   if (!boV113(m) || boBad(psP, 0x0200, 20) || q[19] > m->iTracks || psP->u16Len < 20 + q[19])
     return E_PAR;
+  vSpacing(m);
   m->u8MasterID = q[2];
   m->u16AdvConn = (u16)u32BE(q + 3, 2);
   memcpy(m->au8Block, q + 5, 10);
@@ -1110,41 +1121,52 @@ static Dev *psSlot(M *m, int t, int s, int *piPort_p)
   return NULL;
 }
 
-/* parameter pages 1..4 per slot: 1 lost frames (u16 LE, 0xFFFF empty slot) since the last read,
-   2 the same followed by 5 rows of frames still lost after 1..5 retries, 3/4 RSSI at master/device (s8) */
+static void vLE16(u8 *pu8_p, u32 u32V_p)
+{
+  u32V_p = u32V_p > 0xFFFF ? 0xFFFF : u32V_p;
+  pu8_p[0] = (u8)u32V_p;
+  pu8_p[1] = (u8)(u32V_p >> 8);
+}
+
+/* parameter pages of track t: 1 lost frames per channel (u16 LE, 0xFFFF channel not used: in the
+   blocklist or off the spacing), 2 lost frames per slot (u16 LE, 0xFFFF empty slot) followed by
+   5 rows of frames still lost after 1..5 retries, 4/5 RSSI at the master/device per slot (s8,
+   0x80 empty slot); lost frames count the PDOut frames since the page's last read */
 static int iPage(M *m, int t, u8 u8Page_p, P *psP)
 {
-  u8 b[96];
-  int s, j, p = 0;
+  u8 b[160], au8Use[80];
+  u32 au32L[80] = { 0 }, u32F, u32P, u32L, u;
+  int s, j, ch, p = 0, iN = 0;
+  for (ch = 0; ch < 80; ch++)
+    iN += au8Use[ch] = !(m->au8Block[ch / 8] >> (ch % 8) & 1) && ch % m->asTrack[t].u8Spacing == 0;
+  memset(b, 0xFF, sizeof b);
   for (s = 0; s < 8; s++)
   {
     Dev *d = psSlot(m, t, s, &p);
-    u32 u32L = 0xFFFF, u32P = 0;
-    if (u8Page_p >= 3)
-    {
-      b[s] = d ? (u8)iRssiAt(m, p, d, u8Page_p == 3) : 0x80;
+    if (u8Page_p >= 4)
+      b[s] = d ? (u8)iRssiAt(m, p, d, u8Page_p == 4) : 0x80;
+    if (!d || u8Page_p >= 4)
       continue;
-    }
-    if (d)
-    {
-      u32P = u32Pm(iRssiAt(m, p, d, 1));
-      u32L = (u32)iClamp((int)((d->u32Frames - d->au32Base[u8Page_p - 1]) * u32P / 1000), 0xFFFF);
-      d->au32Base[u8Page_p - 1] = d->u32Frames;
-    }
-    for (j = 0; j < (u8Page_p == 2 ? 6 : 1); j++, u32L = d ? u32L * u32P / 1000 : u32L)
-    {
-      b[16 * j + 2 * s] = (u8)u32L;
-      b[16 * j + 2 * s + 1] = (u8)(u32L >> 8);
-    }
+    u32F = d->u32Frames - d->au32Base[u8Page_p - 1];
+    d->au32Base[u8Page_p - 1] = d->u32Frames;
+    u32P = u32Pm(iRssiAt(m, p, d, 1));
+    for (ch = 0, u = 0; u8Page_p == 1 && iN && ch < 80; ch++)       /* the frames hop over the used channels */
+      if (au8Use[ch])
+        au32L[ch] += (u32F / iN + (u++ < u32F % iN)) * u32P / 1000;
+    for (j = 0, u32L = u32F * u32P / 1000; u8Page_p == 2 && j < 6; j++, u32L = u32L * u32P / 1000)
+      vLE16(b + 16 * j + 2 * s, u32L);
   }
-  return iAns(psP, b, u8Page_p == 1 ? 16 : u8Page_p == 2 ? 96 : 8);
+  for (ch = 0; u8Page_p == 1 && ch < 80; ch++)
+    if (au8Use[ch])
+      vLE16(b + 2 * ch, au32L[ch]);
+  return iAns(psP, b, u8Page_p == 1 ? 160 : u8Page_p == 2 ? 96 : 8);
 }
 
-/* Settings: the first octet selects the request; controller 2t-1 is track t, 0 the master */
+/* Settings: the first octet selects the request; controllers 2t-1 and 2t are track t, 0 the master */
 static int iSettings(M *m, int c, P *psP)
 {
   u8 *q = psP->pu8ArgBlock, b[6] = { 0x02, 0x49, 0x4F, m->u8MasterID, 0x00, (u8)((c + 1) / 2) };
-  int t = c & 1 ? (c + 1) / 2 : 0, i;
+  int t = (c + 1) / 2, i;
   Track *k = &m->asTrack[t <= m->iTracks ? t : 0];
   if (!boWireless(m) || !psP->u16Len)
     return E_PAR;
@@ -1160,13 +1182,13 @@ static int iSettings(M *m, int c, P *psP)
     return E_PAR;
   switch (q[0])
   {
-    case 1: case 2: case 3: case 4:
+    case 1: case 2: case 4: case 5:
       return iPage(m, t, q[0], psP);
-    case 5:                                            /* track temperature (s8) */
+    case 3:                                            /* track temperature (s8) */
       b[0] = (u8)(25 + k->u8Tx / 4 + (k->u8Test == 7 ? 10 : 0));
       return iAns(psP, b, 1);
     case 6: case 7: case 8:                            /* RX test [6 f], TX test [7 f power pattern], single frequency [8 f] */
-      if (psP->u16Len < (q[0] == 7 ? 4 : 2) || q[1] > 80)
+      if (psP->u16Len < (q[0] == 7 ? 4 : 2) || q[1] > 80 || (q[0] == 7 && !memchr("\x00\xFF\x55\xAA\x09", q[3], 5)))
         return E_PAR;
       k->u8Test = q[0];
       k->u8Freq = q[1];
@@ -1186,6 +1208,15 @@ static int iSettings(M *m, int c, P *psP)
       return iAns(psP, b, 0);
     case 0x11:                                         /* W-module ID */
       return iAns(psP, b, 6);
+    case 0x12:                                         /* channel spacing: in use, requested */
+      b[0] = k->u8Spacing;
+      b[1] = k->u8SpacingReq;
+      return iAns(psP, b, 2);
+    case 0x13:                                         /* request a spacing [13 MHz], used from the next W-Master configuration */
+      if (psP->u16Len < 2 || !q[1] || q[1] > 80)
+        return E_PAR;
+      k->u8SpacingReq = q[1];
+      return iAns(psP, b, 0);
   }
   return E_PAR;
 }
@@ -1215,6 +1246,7 @@ static M *psOpen(void)
   {
     m->asTrack[i].u8Mode = 1;                          /* IOLM_SMI_E_TRACK_ON */
     m->asTrack[i].u8Tx = 31;
+    m->asTrack[i].u8Spacing = m->asTrack[i].u8SpacingReq = 1;
   }
   m->u8MasterID = 1;
   m->u16PairTimeout = 60;
