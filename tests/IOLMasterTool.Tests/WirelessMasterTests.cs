@@ -63,6 +63,59 @@ namespace IOLMasterTool.Tests
             Assert.DoesNotContain(lstFound, au8Found_p => au8Found_p.SequenceEqual(au8Paired));
         }
 
+        // V1.1.3 master, a device paired by button on port 1, track 1, slot 3, sending with TX power 0
+        private void PairSlot3()
+        {
+            ArgBlock coPairing = new ArgBlockWPairing { u8PairingCommand = IOLM_SMI_EPairCmd.IOLM_SMI_ePair_Challenge };
+            coLib_m = StandInMasterTests.Open("wireless-v113");
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.PortConfiguration(1, new ArgBlockWPortConfigListV113 { ePortMode = IOLM_SMI_EPortMode.IOLM_SMI_ePortMode_CYCLIC, u8Track = 1, u8Slot = 3 }));
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.WPortPairing(1, ref coPairing));
+        }
+
+        [Fact]
+        public void TestmodeErrorCountersCountTheFramesSinceTheLastRead()
+        {
+            ushort[,] au16Errors;
+            ushort[,,] au16Retries;
+            PairSlot3();
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestmodeSetAntennaGain(1, unchecked((byte)-10)));
+            for (int i = 0; i < 100; i++)
+            {
+                Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.PDOut(1, new ArgBlockPDOut { u8OE = 1, au8Data = new byte[] { (byte)i } }));
+            }
+
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestmodeReadErrorCounter(1, out au16Errors, out au16Retries));
+            Assert.InRange(au16Errors[0, 3], 1, 100);
+            Assert.InRange(au16Retries[0, 0, 3], 0, au16Errors[0, 3] - 1);
+            Assert.Equal(0xFFFF, au16Errors[0, 2]);
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestmodeReadErrorCounter(1, out au16Errors, out au16Retries));
+            Assert.Equal(0, au16Errors[0, 3]);
+        }
+
+        [Fact]
+        public void TestmodeRssiIsTheQualityStatusRssi()
+        {
+            byte[] au8RssiMaster, au8RssiDevice;
+            ArgBlock coQuality;
+            PairSlot3();
+
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestModeReadRssi(1, out au8RssiMaster, out au8RssiDevice));
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.WQualityStatus(1, out coQuality));
+            Assert.Equal(((ArgBlockWQualityStatusListV113)coQuality).asuQualityStatusEntry[0].s8RSSI_M, (sbyte)au8RssiMaster[3]);
+        }
+
+        [Fact]
+        public void TestmodeSpacingSetIsSeenAsRequested()
+        {
+            byte u8Spacing, u8Requested;
+            coLib_m = StandInMasterTests.Open("wireless-v113");
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestmodeSetSpacing(2, 4));
+
+            Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestmodeGetSpacing(2, out u8Spacing, out u8Requested));
+            Assert.Equal(4, u8Requested);
+            Assert.NotEqual(4, u8Spacing);
+        }
+
         [Fact]
         public void WMasterConfigurationIsReadBack()
         {
