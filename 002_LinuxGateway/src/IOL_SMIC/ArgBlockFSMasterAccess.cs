@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace IOLM_SMI
 {
     /// <summary>
-    /// ID: 0100h FSMasterAccess request, answered by the FSCPAuthenticity of the master
+    /// ID: 0100h FSMasterAccess request, answered in the same octets by the FSCPAuthenticity of the master
     /// </summary>
     public class ArgBlockFSMasterAccess : ArgBlock
     {
@@ -20,7 +20,8 @@ namespace IOLM_SMI
 
         public override byte[] GetByteArray()
         {
-            return new byte[] { (byte)((UInt16)eArgBlockID >> 8), (byte)eArgBlockID };
+            // ID, then room for FSCPAuthenticity1 and 2
+            return new byte[] { (byte)((UInt16)eArgBlockID >> 8), (byte)eArgBlockID, 0, 0, 0, 0, 0, 0, 0, 0 };
         }
     }
 
