@@ -50,6 +50,7 @@ namespace IOLM_SMI
         {
             suWMasterConfigList_m = StructFromBytes<IOLM_SMI_SWMasterConfigList>(au8RawData_p);
             eArgBlockID = (IOLM_SMI_EArgBlockID)HelperFuntions.Endian16(suWMasterConfigList_m.u16ArgBlockID_m);
+            suWMasterConfigList_m.u16AdvancedConnectivity_m = HelperFuntions.Endian16(suWMasterConfigList_m.u16AdvancedConnectivity_m);
 
             au8TrackTxPower = new byte[au8RawData_p.Length - 10 - 10];
             Array.Copy(au8RawData_p, 20, au8TrackTxPower, 0, au8TrackTxPower.Length);
