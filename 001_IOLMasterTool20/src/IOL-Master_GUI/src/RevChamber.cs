@@ -268,6 +268,7 @@ namespace IOLW_Master_GUI
 
         public RevChamber()
         {
+            revChamberParam = new RevChamberParam();
         }
         
         /// <summary>
@@ -873,6 +874,7 @@ namespace IOLW_Master_GUI
         private bool checkResponce(byte[] dataToCheck)
         {
             bool retcode = false;
+            if (PortHandle.BytesToRead > 0) { port_OnReceive(PortHandle, null); } // Mono never raises DataReceived
                 
             //Receivd an packet
             if((buffer.Count > 0) && PacketEnds)
@@ -1046,6 +1048,8 @@ namespace IOLW_Master_GUI
                             return 0;
                         }
                     }
+                    break;
+                case Commands.CMD_Init_2:
                     break;
                 default:
                     return 0;
