@@ -874,7 +874,11 @@ namespace IOLW_Master_GUI
         private bool checkResponce(byte[] dataToCheck)
         {
             bool retcode = false;
-            if (PortHandle.BytesToRead > 0) { port_OnReceive(PortHandle, null); } // Mono never raises DataReceived
+            // Mono never raises DataReceived: take what has arrived
+            if (PortHandle.BytesToRead > 0)
+            {
+                port_OnReceive(PortHandle, null);
+            }
                 
             //Receivd an packet
             if((buffer.Count > 0) && PacketEnds)
