@@ -611,7 +611,7 @@ namespace IOLW_Master_GUI
 
         private void button_readDS_Click(object sender, EventArgs e)
         {
-            IOL_EErrorType eReturn = coLib_m.DSBackupToParServ( (int)PortNumber_numericUpDown.Value, ref coDSParServ_m );
+            IOL_EErrorType eReturn = coLib_m.DSBackupToParServ( (int)PortNumber_numericUpDown.Value, out coDSParServ_m );
             if (eReturn != IOL_EErrorType.IOL_NO_ERROR)
 			{
                 log_richTextBox_m.AppendText( "DS Backup to ParServ failed " + eReturn.ToString() + "\n" );

@@ -285,7 +285,7 @@ namespace IOLW_Master_GUI
       try
       {
         log_richTextBox_m.AppendText( "\n\nReading IODD ... \n\n");
-        DeviceData coDeviceData = coIODDReader.readIODD( log_richTextBox_m, boSilent_p:true );
+        DeviceData coDeviceData = coIODDReader.readIODD( log_richTextBox_m, boWireless:true );
         
         if ( coDeviceData != null)
         {

@@ -1,4 +1,3 @@
-using IOLinkSMICS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
