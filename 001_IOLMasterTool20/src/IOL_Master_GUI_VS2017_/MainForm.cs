@@ -254,6 +254,50 @@ namespace IOLW_Master_GUI
             coMCommandTestView_m.coLib_m = coLib;
             coMCommandTestView_m.log_richTextBox_m = log_richTextBox;
             coTabmCommandTest_m = newTab;
+            //
+            // setup Diagnosis tab
+            //
+            Diag_View coDiag = new Diag_View();
+            coDiag.Dock = DockStyle.Fill;
+            newTab = new TabPage();
+            newTab.Controls.Add(coDiag);
+            newTab.Text = "Diagnosis";
+            coTabDiag_m = newTab;
+            coDiag.coLib_m = coLib;
+            coDiag.log_richTextBox_m = log_richTextBox;
+            //
+            // setup Diagnosis V113 tab
+            //
+            DiagV113_View coDiagV113 = new DiagV113_View();
+            coDiagV113.Dock = DockStyle.Fill;
+            newTab = new TabPage();
+            newTab.Controls.Add(coDiagV113);
+            newTab.Text = "Diagnosis V113";
+            coTabDiagV113_m = newTab;
+            coDiagV113.coLib_m = coLib;
+            coDiagV113.log_richTextBox_m = log_richTextBox;
+            //
+            // setup TIS Test tab
+            //
+            TISTest_View coTISTest = new TISTest_View();
+            coTISTest.Dock = DockStyle.Fill;
+            newTab = new TabPage();
+            newTab.Controls.Add(coTISTest);
+            newTab.Text = "TIS Test";
+            coTabTISTest_m = newTab;
+            coTISTest.coLib_m = coLib;
+            coTISTest.log_richTextBox_m = log_richTextBox;
+            //
+            // setup AHT Test tab
+            //
+            AHTTest_View coAHTTest = new AHTTest_View();
+            coAHTTest.Dock = DockStyle.Fill;
+            newTab = new TabPage();
+            newTab.Controls.Add(coAHTTest);
+            newTab.Text = "AHT Test";
+            coTabAHTTest_m = newTab;
+            coAHTTest.coLib_m = coLib;
+            coAHTTest.log_richTextBox_m = log_richTextBox;
 
             SetControlEnabled(false);
 
@@ -981,12 +1025,15 @@ namespace IOLW_Master_GUI
                     {
                         TabControl_Main.TabPages.Add(coTabWMasterConfigV113_m);
                         TabControl_Main.TabPages.Add(coTabWPortConfigV113_m);
+                        TabControl_Main.TabPages.Add(coTabDiagV113_m);
                         groupBoxImportExport.Visible = true;
                     }
                     else
                     {
                         TabControl_Main.TabPages.Add(coTabWPortConfig_m);
                         TabControl_Main.TabPages.Add(coTabTrack_m);
+                        TabControl_Main.TabPages.Add(coTabDiag_m);
+                        TabControl_Main.TabPages.Add(coTabTISTest_m);
 
                         MasterConfig_groupBox.Visible = true;
                     }
@@ -1005,6 +1052,7 @@ namespace IOLW_Master_GUI
                 if (boWireless == true)
                 {
                     TabControl_Main.TabPages.Add(coTabmCommandTest_m);
+                    TabControl_Main.TabPages.Add(coTabAHTTest_m);
                 }
             }
         }
@@ -1217,7 +1265,7 @@ namespace IOLW_Master_GUI
 
             for (i = 0; !leave_loop && i < 256; i++)
             {
-                eError = coLib.FW_GetChipInfo(i, ref ArgBlock_p);
+                eError = coLib.FW_GetChipInfo(i, out ArgBlock_p);
 
                 // Error handling => End loop if error is not processable
                 if (eError == IOL_EErrorType.IOL_E_INVALID_PARAMETER || eError == IOL_EErrorType.IOL_E_SEQUENCE)
@@ -1741,7 +1789,7 @@ namespace IOLW_Master_GUI
                 masterConfig.u8PortCycleTime = abyConf[6];
                 masterConfig.u16VendorID = (UInt16)(abyConf[7] * 256 + abyConf[8]);
                 masterConfig.u32DeviceID = (UInt32)(abyConf[10] * 65536 + abyConf[11] * 256 + abyConf[12]);
-                masterConfig.ePortMode = IOLM_SMI_EPortMode.PORT_MODE_DEACTIVATED;
+                masterConfig.ePortMode = IOLM_SMI_EPortMode.IOLM_SMI_ePortMode_DEACTIVATED;
 
                 if (masterConfig.eArgBlockID != IOLM_SMI_EArgBlockID.eArgBlockID_PortConfigList)
                 {
