@@ -358,7 +358,7 @@ namespace IOLW_Master_GUI
         private void loadFile_Click(object sender, EventArgs e)
         {
             string targetDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            targetDirectory += "DevParam";
+            targetDirectory = System.IO.Path.Combine(targetDirectory, "DevParam");
 
             if (System.IO.Directory.Exists(targetDirectory))
                 foreach (string file in System.IO.Directory.GetFiles(targetDirectory, "*.prm"))

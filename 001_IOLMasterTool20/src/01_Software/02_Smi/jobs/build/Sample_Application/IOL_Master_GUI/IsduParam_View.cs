@@ -628,6 +628,7 @@ namespace IOLW_Master_GUI
             if (iPortNr_m != (int)((NumericUpDown)sender).Value)
             {
                 Parameter_dataGridView.Rows.Clear();
+                Parameter_dataGridView.CellValueChanged -= Parameter_dataGridView_CellValueChanged; // disable value change event handler while the list is filled
 
                 CalcAuthCrc_button.Enabled = false;
                 CalcTechParCrc_button.Enabled = false;
