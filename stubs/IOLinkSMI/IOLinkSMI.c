@@ -890,6 +890,8 @@ static int iPair(M *m, int p, u8 u8Cmd_p)
     return E_PAR;
   if (u8Cmd_p != 4 && d)
     d->iPort = 0;
+  if (u8Cmd_p == 3 && (o->au8Cfg[2] == 8 || o->au8Cfg[2] == 10))
+    o->au8Cfg[2]++;                                    /* unpair ends auto-pairing: CYCLIC, ROAMING */
   if (n)
     n->iPort = p;
   o->i64Pairing = u8Cmd_p == 2 ? i64Now() : 0;
