@@ -552,12 +552,31 @@ static int iPDInOut(M *m, int p, P *psP)
   return iAns(psP, b, 6 + d->u8InLen + d->u8OutLen);
 }
 
+static int iPDOut(M *m, int p, P *psP);
+
+/* multi-port PDOut at port 0 [B0 03 (port OE len data) per port]: each entry as the PDOut of its port */
+static int iPDOutMulti(M *m, P *psP)
+{
+  u8 *q = psP->pu8ArgBlock, b[36] = { 0x10, 0x02 };
+  P sP = { b, 0, sizeof b, 0 };
+  int i, e = OK;
+  for (i = 2; !e && i + 3 <= psP->u16Len && q[i + 2] <= 32 && i + 3 + q[i + 2] <= psP->u16Len; i += 3 + q[i + 2])
+  {
+    memcpy(b + 2, q + i + 1, 2 + q[i + 2]);
+    sP.u16Len = (u16)(4 + q[i + 2]);
+    e = iPDOut(m, q[i], &sP);
+  }
+  return e ? e : i == psP->u16Len ? OK : E_PAR;
+}
+
 /* ArgBlockPDOut [10 02 OE len data]; the device's inputs are its last valid outputs */
 static int iPDOut(M *m, int p, P *psP)
 {
   u8 *q = psP->pu8ArgBlock;
   Dev *d = psOp(m, p);
   Port *o = &m->asPort[p];
+  if (!p && !boBad(psP, 0xB003, 2))
+    return iPDOutMulti(m, psP);
   if (boBad(psP, 0x1002, 4) || q[3] > psP->u16Len - 4 || q[3] > 32)
     return E_PAR;
   if (!d)
@@ -661,6 +680,12 @@ static int iFSMasterAccess(M *m, int a, P *psP)
   return iAns(psP, b, 10);
 }
 
+/* process data length octet of direct parameter page 1: 1..2 octets in bits, else BYTE flag and octets - 1 */
+static u8 u8PDLen(u8 u8N_p)
+{
+  return (u8)(u8N_p > 2 ? 0x80 | (u8N_p - 1) : 8 * u8N_p);
+}
+
 /* data of index/subindex on the device at port p into pu8_p; returns the length or -1 */
 static int iRead(M *m, int p, Dev *d, u16 u16Idx_p, u8 u8Sub_p, u8 *pu8_p)
 {
@@ -672,8 +697,8 @@ static int iRead(M *m, int p, Dev *d, u16 u16Idx_p, u8 u8Sub_p, u8 *pu8_p)
     pu8_p[1] = u8Cyc(m->asPort[p].au8Cfg[5], d->u8MinCyc);
     pu8_p[2] = d->u8MinCyc;
     pu8_p[4] = d->u8Rev;
-    pu8_p[5] = (u8)(0x80 | (d->u8InLen - 1));
-    pu8_p[6] = (u8)(0x80 | (d->u8OutLen - 1));
+    pu8_p[5] = u8PDLen(d->u8InLen);
+    pu8_p[6] = u8PDLen(d->u8OutLen);
     vBE(pu8_p + 7, d->u16Vid, 2);
     vBE(pu8_p + 9, d->u32Did, 3);
     if (u8Sub_p > 16)

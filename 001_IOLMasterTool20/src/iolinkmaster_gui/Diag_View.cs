@@ -827,7 +827,7 @@ namespace IOLW_Master_GUI
             byte[] testmode = new byte[2];
             IOL_EErrorType eError;
             testmode[0] = 10;
-            testmode[1] = (byte)AntennaGain_NumericUpDown.Value;
+            testmode[1] = (byte)(sbyte)AntennaGain_NumericUpDown.Value;
             eError = coLib_m.Settings(port, ref testmode);
 
             if (eError != IOL_EErrorType.IOL_E_NO_ERROR)

@@ -967,7 +967,7 @@ namespace IOLW_Master_GUI
             int iTrack = (int)numericUpDownTrack.Value;
 
 
-                IOL_EErrorType eError = coLib_m.TestmodeSetAntennaGain(iTrack, (byte)AntennaGain_NumericUpDown.Value);
+                IOL_EErrorType eError = coLib_m.TestmodeSetAntennaGain(iTrack, (byte)(sbyte)AntennaGain_NumericUpDown.Value);
                 if (eError != IOL_EErrorType.IOL_NO_ERROR)
                 {
                     this.textBoxStatus.Invoke((MethodInvoker)delegate
