@@ -2634,10 +2634,10 @@ namespace IOLM_SMI
       return eResult;
     }
 
-    /*! \brief Function for reading the RSSI of the master of each slot of a track (test mode)
+    /*! \brief Function for reading the RSSI of the master's signal of each slot of a track (test mode)
            \param[in]  i32Track_p  track number 1..5
-           \param[out] au8RssiMaster_p  RSSI of the master per slot (s8)
-           \param[out] au8RssiDevice_p  the request of the device RSSI per slot, which the caller sends through Settings
+           \param[out] au8RssiMaster_p  RSSI of the master's signal at the device per slot (s8)
+           \param[out] au8RssiDevice_p  the request of the RSSI of the device's signal per slot, which the caller sends through Settings
            \retval    #IOL_NO_ERROR  on success
            */
     public IOL_EErrorType TestModeReadRssi(int i32Track_p, out byte[] au8RssiMaster_p, out byte[] au8RssiDevice_p)

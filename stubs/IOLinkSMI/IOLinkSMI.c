@@ -1157,7 +1157,7 @@ static void vLE16(u8 *pu8_p, u32 u32V_p)
 
 /* parameter pages of track t: 1 lost frames per channel (u16 LE, 0xFFFF channel not used: in the
    blocklist or off the spacing), 2 lost frames per slot (u16 LE, 0xFFFF empty slot) followed by
-   5 rows of frames still lost after 1..5 retries, 4/5 RSSI at the master/device per slot (s8,
+   5 rows of frames still lost after 1..5 retries, 4/5 RSSI of the master/device signal per slot (s8,
    0x80 empty slot); lost frames count the PDOut frames since the page's last read */
 static int iPage(M *m, int t, u8 u8Page_p, P *psP)
 {
@@ -1171,7 +1171,7 @@ static int iPage(M *m, int t, u8 u8Page_p, P *psP)
   {
     Dev *d = psSlot(m, t, s, &p);
     if (u8Page_p >= 4)
-      b[s] = d ? (u8)iRssiAt(m, p, d, u8Page_p == 4) : 0x80;
+      b[s] = d ? (u8)iRssiAt(m, p, d, u8Page_p == 5) : 0x80;
     if (!d || u8Page_p >= 4)
       continue;
     u32F = d->u32Frames - d->au32Base[u8Page_p - 1];

@@ -34,13 +34,8 @@ namespace IOLMasterTool.Tests
         private void Open(string coKind_p, string coTab_p)
         {
             coForm_m = MainFormHarness.Connect(coKind_p);
-            TabControl coTabs = MainFormHarness.Find<TabControl>(coForm_m, "TabControl_Main");
-            foreach (string coShow in new[] { "Events", coTab_p })
-            {
-                coTabs.SelectedTab = coTabs.TabPages.Cast<TabPage>().First(p => p.Text == coShow);
-                Application.DoEvents();
-            }
-            coView_m = coTabs.SelectedTab.Controls[0];
+            MainFormHarness.View(coForm_m, "Events");
+            coView_m = MainFormHarness.View(coForm_m, coTab_p);
         }
 
         // pairs the next device by button on port 1, track 1
@@ -73,11 +68,7 @@ namespace IOLMasterTool.Tests
 
         private void WaitStatus(string coStatus_p)
         {
-            for (int i = 0; i < 500 && Find<TextBox>("textBoxStatus").Text != coStatus_p; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            MainFormHarness.Wait(() => Find<TextBox>("textBoxStatus").Text == coStatus_p);
             Assert.Equal(coStatus_p, Find<TextBox>("textBoxStatus").Text);
         }
 

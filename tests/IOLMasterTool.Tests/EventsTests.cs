@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Windows.Forms;
 using IOLM_SMI;
 using IOLW_Master_GUI;
@@ -14,26 +13,17 @@ namespace IOLMasterTool.Tests
         private static MainForm ConnectAndPair()
         {
             MainForm coForm = MainFormHarness.Connect("wireless-v113");
-            Control coPort = GeneralTabTests.View(coForm, "Wireless Port Config V113");
+            Control coPort = MainFormHarness.View(coForm, "Wireless Port Config V113");
             MainFormHarness.Find<TextBox>(coPort, "UniqueID_textBox").Text = "00 00 00 00 00 00 00 00 00";
-            GeneralTabTests.Press(coPort, "SetPortConfig_button");
-            GeneralTabTests.Press(coPort, "PairingButton_button");
+            MainFormHarness.Press(coPort, "SetPortConfig_button");
+            MainFormHarness.Press(coPort, "PairingButton_button");
             return coForm;
         }
 
         private static string Status(Control coView_p, string strButton_p, string strStatus_p)
         {
-            GeneralTabTests.Press(coView_p, strButton_p);
+            MainFormHarness.Press(coView_p, strButton_p);
             return MainFormHarness.Find<Label>(coView_p, strStatus_p).Text;
-        }
-
-        private static void WaitFor(ListView coList_p, int iCount_p)
-        {
-            for (int i = 0; i < 200 && coList_p.Items.Count < iCount_p; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         [Fact]
@@ -41,18 +31,18 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = ConnectAndPair())
             {
-                GeneralTabTests.Press(GeneralTabTests.View(coForm, "Device Reset Testing"), "restoreFactory_btn");
-                Control coEvents = GeneralTabTests.View(coForm, "Events");
+                MainFormHarness.Press(MainFormHarness.View(coForm, "Device Reset Testing"), "restoreFactory_btn");
+                Control coEvents = MainFormHarness.View(coForm, "Events");
                 ListView coPort = MainFormHarness.Find<ListView>(coEvents, "PortEvent_listView");
                 ListView coDevice = MainFormHarness.Find<ListView>(coEvents, "DeviceEvent_listView");
-                WaitFor(coPort, 2);
-                WaitFor(coDevice, 1);
+                MainFormHarness.Wait(() => coPort.Items.Count >= 2);
+                MainFormHarness.Wait(() => coDevice.Items.Count >= 1);
 
                 Assert.Equal("No Device", coPort.Items[1].SubItems[8].Text);      // port configured, nothing paired yet
                 Assert.Equal("DISAPPEARS", coPort.Items[0].SubItems[3].Text);     // paired
                 Assert.Equal("0xFF91", coDevice.Items[0].SubItems[6].Text);       // data storage upload request after the restore
-                GeneralTabTests.Press(coEvents, "clearPortEvents_button");
-                GeneralTabTests.Press(coEvents, "clearDeviceEvents_button");
+                MainFormHarness.Press(coEvents, "clearPortEvents_button");
+                MainFormHarness.Press(coEvents, "clearDeviceEvents_button");
                 Assert.Empty(coPort.Items);
                 Assert.Empty(coDevice.Items);
             }
@@ -63,7 +53,7 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = ConnectAndPair())
             {
-                Control coReset = GeneralTabTests.View(coForm, "Device Reset Testing");
+                Control coReset = MainFormHarness.View(coForm, "Device Reset Testing");
                 string strOk = "Status " + IOL_EErrorType.IOL_OK;
 
                 Assert.Equal(strOk, Status(coReset, "deviceReset_btn", "deviceReset_status"));

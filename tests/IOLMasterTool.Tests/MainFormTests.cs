@@ -40,6 +40,45 @@ namespace IOLMasterTool.Tests
         {
             return Find<TabControl>(coForm_p, "TabControl_Main").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
         }
+
+        // selects MainForm's tab coTab_p as the user does; returns the view on it
+        public static Control View(MainForm coForm_p, string coTab_p)
+        {
+            TabControl coTabs = Find<TabControl>(coForm_p, "TabControl_Main");
+            coTabs.SelectedTab = coTabs.TabPages.Cast<TabPage>().First(t => t.Text == coTab_p);
+            Application.DoEvents();
+            return coTabs.SelectedTab.Controls[0];
+        }
+
+        // presses the button coButton_p in coParent_p, its tab page selected first as the user does; returns what the press logged
+        public static string Press(Control coParent_p, string coButton_p)
+        {
+            Button coButton = Find<Button>(coParent_p, coButton_p);
+            for (Control coPage = coButton; coPage != null; coPage = coPage.Parent)
+            {
+                if (coPage is TabPage)
+                {
+                    ((TabControl)coPage.Parent).SelectedTab = (TabPage)coPage;
+                }
+            }
+            RichTextBox coLog = Find<RichTextBox>(coButton.FindForm(), "log_richTextBox");
+            int iFrom = coLog.Text.Length;
+            coButton.PerformClick();
+            Application.DoEvents();
+            return coLog.Text.Substring(iFrom);
+        }
+
+        // pumps the UI until boDone_p holds (timer ticks, callbacks of the stand-in), at most 5 s
+        public static bool Wait(Func<bool> boDone_p)
+        {
+            DateTime dtEnd = DateTime.Now.AddSeconds(5);
+            while (!boDone_p() && DateTime.Now < dtEnd)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return boDone_p();
+        }
     }
 
     [Collection("GUI")]

@@ -27,24 +27,6 @@ namespace IOLMasterTool.Tests
         {
             return MainFormHarness.Find<NumericUpDown>(coView_p, coName_p).Value;
         }
-
-        public static void Click(Control coView_p, string coName_p)
-        {
-            MainFormHarness.Find<Button>(coView_p, coName_p).PerformClick();
-            Application.DoEvents();
-        }
-
-        // pumps the UI until bo_p holds (timer ticks, callbacks), at most 5 s
-        public static bool Wait(Func<bool> bo_p)
-        {
-            DateTime dtEnd = DateTime.Now.AddSeconds(5);
-            while (!bo_p() && DateTime.Now < dtEnd)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return bo_p();
-        }
     }
 
     // Std Port Config tab (wired and safety masters).
@@ -77,11 +59,11 @@ namespace IOLMasterTool.Tests
                 PortConfigStd_View coView = Setup(coForm, 2, 0x1A0, 0x10001);
                 MainFormHarness.Find<ComboBox>(coView, "ValidationBackup_comboBox").SelectedIndex = 3;
                 TabView.Set(coView, "PortCycleTime_numericUpDown", 0x17);
-                TabView.Click(coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
                 Assert.EndsWith("Set Port Configuration ... \nDone.\n", MainFormHarness.Log(coForm));
 
                 Setup(coForm, 0, 0, 0);
-                TabView.Click(coView, "GetPortConfig_button");
+                MainFormHarness.Press(coView, "GetPortConfig_button");
                 Assert.Equal(2, MainFormHarness.Find<ComboBox>(coView, "PortMode_comboBox").SelectedIndex);
                 Assert.Equal(3, MainFormHarness.Find<ComboBox>(coView, "ValidationBackup_comboBox").SelectedIndex);
                 Assert.Equal(0x10001, TabView.Value(coView, "DeviceID_numericUpDown"));
@@ -97,16 +79,16 @@ namespace IOLMasterTool.Tests
                 PortConfigStd_View coView = Safety(coForm);
                 TabView.Set(coView, "WDTimeout_numericUpDown", 100);
                 TabView.Set(coView, "FSPTime2Ready_numericUpDown", 2000);
-                TabView.Click(coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
                 Assert.EndsWith("Set FS Port Configuration ... \nDone.\n", MainFormHarness.Log(coForm));
 
-                TabView.Click(coView, "GetFSCPAuthenticity_button");
+                MainFormHarness.Press(coView, "GetFSCPAuthenticity_button");
                 Assert.Contains("FSCP-Authenticity2: 2596069104 (0x9abcdef0)", MainFormHarness.Log(coForm));
 
                 Setup(coForm, 1, 0, 0);
                 TabView.Set(coView, "WDTimeout_numericUpDown", 1);
                 TabView.Set(coView, "FSPTime2Ready_numericUpDown", 0);
-                TabView.Click(coView, "GetPortConfig_button");
+                MainFormHarness.Press(coView, "GetPortConfig_button");
                 Assert.Equal(5, MainFormHarness.Find<ComboBox>(coView, "PortMode_comboBox").SelectedIndex);
                 Assert.Equal(0x12345678, TabView.Value(coView, "Auth1_numericUpDown"));
                 Assert.Equal(100, TabView.Value(coView, "WDTimeout_numericUpDown"));
@@ -120,8 +102,8 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = MainFormHarness.Connect("wired"))
             {
                 PortConfigStd_View coView = Setup(coForm, 1, 0x1A0, 0x10002);
-                TabView.Click(coView, "SetPortConfig_button");
-                TabView.Click(coView, "GetPortStatus_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "GetPortStatus_button");
                 string coLog = MainFormHarness.Log(coForm);
                 Assert.Contains("Port Status:       IOLM_SMI_PORT_STATUS_PORT_DIAG", coLog);
                 Assert.Contains("Device ID:         65537   (0x10001 )", coLog);
@@ -135,16 +117,16 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = MainFormHarness.Connect("wired"))
             {
                 PortConfigStd_View coView = Setup(coForm, 2, 0, 0);
-                TabView.Click(coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
                 ComboBox coMode = MainFormHarness.Find<ComboBox>(coView, "PortPowerMode_comboBox");
                 coMode.SelectedIndex = 1;
-                TabView.Click(coView, "PortPowerOffOn_button");
-                TabView.Click(coView, "GetPortStatus_button");
+                MainFormHarness.Press(coView, "PortPowerOffOn_button");
+                MainFormHarness.Press(coView, "GetPortStatus_button");
                 Assert.Contains("Port Status:       IOLM_SMI_PORT_STATUS_NO_DEVICE", MainFormHarness.Log(coForm));
 
                 coMode.SelectedIndex = 2;
-                TabView.Click(coView, "PortPowerOffOn_button");
-                TabView.Click(coView, "GetPortStatus_button");
+                MainFormHarness.Press(coView, "PortPowerOffOn_button");
+                MainFormHarness.Press(coView, "GetPortStatus_button");
                 Assert.Contains("Port Status:       IOLM_SMI_PORT_STATUS_OPERATE", MainFormHarness.Log(coForm));
             }
         }
@@ -155,10 +137,10 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = MainFormHarness.Connect("wired"))
             {
                 PortConfigStd_View coView = Setup(coForm, 2, 0, 0);
-                TabView.Click(coView, "SetPortConfig_button");
-                TabView.Click(coView, "button_readDS");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "button_readDS");
                 Assert.Contains("DS Backup to ParServ done:\n00-0C-00-02-00-00-00-18-00-03-2A-2A-2A-00-19-", MainFormHarness.Log(coForm));
-                TabView.Click(coView, "button_writeDS");
+                MainFormHarness.Press(coView, "button_writeDS");
                 Assert.EndsWith("DS Restore from ParServ done.\n", MainFormHarness.Log(coForm));
             }
         }
@@ -171,14 +153,14 @@ namespace IOLMasterTool.Tests
             {
                 PortConfigStd_View coView = Safety(coForm);
                 TabView.Set(coView, "AuthPort_numericUpDown", 3);
-                TabView.Click(coView, "CalcAuthCRC_button");
+                MainFormHarness.Press(coView, "CalcAuthCRC_button");
                 Assert.Equal(0x60F0, TabView.Value(coView, "AuthCRC_numericUpDown"));
 
                 TabView.Set(coView, "FSProtMode_numericUpDown", 2);
                 TabView.Set(coView, "WDTimeout_numericUpDown", 100);
                 TabView.Set(coView, "IOStructCRC_numericUpDown", 0xBEEF);
                 TabView.Set(coView, "TechParCRC_numericUpDown", 0x11223344);
-                TabView.Click(coView, "CalcProtParCRC_button");
+                MainFormHarness.Press(coView, "CalcProtParCRC_button");
                 Assert.Equal(0x8D96, TabView.Value(coView, "ProtParCRC_numericUpDown"));
 
                 TabView.Set(coView, "SPDUInLength_numericUpDown", 4);
@@ -186,7 +168,7 @@ namespace IOLMasterTool.Tests
                 TabView.Set(coView, "InOctets_numericUpDown", 1);
                 TabView.Set(coView, "SPDUOutLength_numericUpDown", 3);
                 TabView.Set(coView, "OutBits_numericUpDown", 2);
-                TabView.Click(coView, "CalcIOStructCRC_button");
+                MainFormHarness.Press(coView, "CalcIOStructCRC_button");
                 Assert.Equal("5128", MainFormHarness.Find<TextBox>(coView, "IOStructCRCcalc_textBox").Text);
             }
         }

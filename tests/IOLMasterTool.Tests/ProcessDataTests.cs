@@ -14,7 +14,7 @@ namespace IOLMasterTool.Tests
         {
             PortConfigStd_View coCfg = TabView.Show<PortConfigStd_View>(coForm_p);
             MainFormHarness.Find<ComboBox>(coCfg, "PortMode_comboBox").SelectedIndex = iPortMode_p;
-            TabView.Click(coCfg, "SetPortConfig_button");
+            MainFormHarness.Press(coCfg, "SetPortConfig_button");
             return TabView.Show<T>(coForm_p);
         }
 
@@ -23,7 +23,7 @@ namespace IOLMasterTool.Tests
         {
             MainFormHarness.Find<RichTextBox>(coView_p, "PdOut_richTextBox").Text = coHex_p;
             Box(coView_p, coBox_p).Checked = true;
-            TabView.Click(coView_p, "PdWrite_button");
+            MainFormHarness.Press(coView_p, "PdWrite_button");
         }
 
         // Auto (50 ms) ticked, then outputs written
@@ -56,7 +56,7 @@ namespace IOLMasterTool.Tests
                 Assert.EndsWith("Process Data written\n", MainFormHarness.Log(coForm));
 
                 MainFormHarness.Find<RichTextBox>(coView, "PdOut_richTextBox").Text = "";
-                TabView.Click(coView, "PdRead_button");
+                MainFormHarness.Press(coView, "PdRead_button");
                 Assert.EndsWith("Process data read\n", MainFormHarness.Log(coForm));
                 Assert.Equal("5A", Text(coView, "PdIn_richTextBox"));
                 Assert.Equal("5A", Text(coView, "PdOut_richTextBox"));
@@ -70,10 +70,10 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = MainFormHarness.Connect("wired"))
             {
                 ProcessData_View coView = AutoWrite<ProcessData_View>(coForm, 2, "C3", "OE_checkBox");
-                Assert.True(TabView.Wait(() => Text(coView, "PdIn_richTextBox") == "C3"));
+                Assert.True(MainFormHarness.Wait(() => Text(coView, "PdIn_richTextBox") == "C3"));
 
                 TabView.Set(coView, "PdPort_numericUpDown", 8);
-                Assert.True(TabView.Wait(() => !Box(coView, "Auto_checkBox").Checked));
+                Assert.True(MainFormHarness.Wait(() => !Box(coView, "Auto_checkBox").Checked));
                 Assert.Contains("Read Process data failed with error", MainFormHarness.Log(coForm));
             }
         }
@@ -86,7 +86,7 @@ namespace IOLMasterTool.Tests
                 ProcessData_View coView = TabView.Show<ProcessData_View>(coForm);
                 Box(coView, "PdIQWrite_checkBox").Checked = true;
                 Assert.EndsWith("Process Data IQ written\n", MainFormHarness.Log(coForm));
-                TabView.Click(coView, "PdIQRead_button");
+                MainFormHarness.Press(coView, "PdIQRead_button");
                 Assert.True(Box(coView, "PdIQRead_checkBox").Checked);
             }
         }
@@ -100,11 +100,11 @@ namespace IOLMasterTool.Tests
                 Write(coView, "A5", "SetSD_checkBox");
                 Assert.EndsWith("FS process Data written\n", MainFormHarness.Log(coForm));
 
-                TabView.Click(coView, "PdRead_button");
+                MainFormHarness.Press(coView, "PdRead_button");
                 Assert.Equal(" A5", Text(coView, "PdIn_richTextBox"));
                 Assert.True(Box(coView, "SDset_checkBox").Checked);
 
-                TabView.Click(coView, "PdInOut_button");
+                MainFormHarness.Press(coView, "PdInOut_button");
                 Assert.EndsWith("PDIn:\n  PQI = A0\n  Data =\n    A5 \n\nPDOut:\n OE = 0\n  Data =\n    A5 \n\n", MainFormHarness.Log(coForm));
             }
         }
@@ -115,7 +115,7 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = MainFormHarness.Connect("safety"))
             {
                 FS_ProcessData_View coView = AutoWrite<FS_ProcessData_View>(coForm, 5, "3C", "SetSD_checkBox");
-                Assert.True(TabView.Wait(() => Text(coView, "PdIn_richTextBox") == " 3C"));
+                Assert.True(MainFormHarness.Wait(() => Text(coView, "PdIn_richTextBox") == " 3C"));
             }
         }
     }

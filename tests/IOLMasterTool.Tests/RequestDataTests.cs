@@ -15,11 +15,10 @@ namespace IOLMasterTool.Tests
         public static MainForm ConnectPort1(string coTab_p)
         {
             MainForm coForm = MainFormHarness.Connect("wired");
-            TabControl coTabs = MainFormHarness.Find<TabControl>(coForm, "TabControl_Main");
-            coTabs.SelectedTab = coTabs.TabPages.Cast<TabPage>().First(t => t.Text == "Std Port Config");
-            MainFormHarness.Find<ComboBox>(coForm, "PortMode_comboBox").SelectedItem = "IOL_Auto";
-            MainFormHarness.Find<Button>(coForm, "SetPortConfig_button").PerformClick();
-            coTabs.SelectedTab = coTabs.TabPages.Cast<TabPage>().First(t => t.Text == coTab_p);
+            Control coView = MainFormHarness.View(coForm, "Std Port Config");
+            MainFormHarness.Find<ComboBox>(coView, "PortMode_comboBox").SelectedItem = "IOL_Auto";
+            MainFormHarness.Press(coView, "SetPortConfig_button");
+            MainFormHarness.View(coForm, coTab_p);
             return coForm;
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using IOLW_Master_GUI;
 using Xunit;
@@ -22,14 +21,14 @@ namespace IOLMasterTool.Tests
                 foreach (string strMode in new[] { "ModeStop_button|OFF", "ModeRoaming_button|ROAMING", "buttonServiceMode|SERVICE", "ModeCyclic_button|ON" })
                 {
                     string[] astr = strMode.Split('|');
-                    Assert.EndsWith("Done.\n", WirelessPortConfigTests.Click(coForm, coView, astr[0]));
-                    WirelessPortConfigTests.Click(coForm, coView, "GetTrackMode_button");
+                    Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, astr[0]));
+                    MainFormHarness.Press(coView, "GetTrackMode_button");
                     Assert.Equal("IOLM_SMI_E_TRACK_" + astr[1], coMode.Text);
-                    WirelessPortConfigTests.Click(coForm, coView, "buttonTrackStatus");
+                    MainFormHarness.Press(coView, "buttonTrackStatus");
                     Assert.Equal("IOLM_SMI_E_TRACK_STATUS_" + astr[1], coMode.Text);
                 }
                 MainFormHarness.Find<NumericUpDown>(coView, "TxPower_NumericUpDown").Value = 31;
-                WirelessPortConfigTests.Click(coForm, coView, "GetTrackMode_button");
+                MainFormHarness.Press(coView, "GetTrackMode_button");
                 Assert.Equal(12, MainFormHarness.Find<NumericUpDown>(coView, "TxPower_NumericUpDown").Value);
             }
         }
@@ -39,18 +38,14 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = WirelessPortConfigTests.Connect("wireless-v11", "Wireless Port Config", out UserControl coPortView))
             {
-                WirelessPortConfigTests.Click(coForm, coPortView, "SetPortConfig_button");
-                WirelessPortConfigTests.Click(coForm, coPortView, "PairingButton_button");
-                WirelessPortConfigTests.Click(coForm, coPortView, "GetPortConfig_button");
+                MainFormHarness.Press(coPortView, "SetPortConfig_button");
+                MainFormHarness.Press(coPortView, "PairingButton_button");
+                MainFormHarness.Press(coPortView, "GetPortConfig_button");
                 string strPaired = MainFormHarness.Find<TextBox>(coPortView, "UniqueID_textBox").Text;
-                UserControl coView = WirelessPortConfigTests.View(coForm, "Track Config");
+                UserControl coView = (UserControl)MainFormHarness.View(coForm, "Track Config");
 
-                WirelessPortConfigTests.Click(coForm, coView, "ModeScan_button");
-                for (int i = 0; i < 200 && !MainFormHarness.Log(coForm).Contains("Scan for devices finished"); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
+                MainFormHarness.Press(coView, "ModeScan_button");
+                MainFormHarness.Wait(() => MainFormHarness.Log(coForm).Contains("Scan for devices finished"));
 
                 ListView coList = MainFormHarness.Find<ListView>(coView, "ScanResult_listView");
                 string[] astrFound = coList.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();

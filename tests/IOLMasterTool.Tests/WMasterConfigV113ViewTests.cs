@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using IOLM_SMI;
 using IOLW_Master_GUI;
@@ -77,11 +76,7 @@ namespace IOLMasterTool.Tests
             ListView coList = Find<ListView>(coView, "ScanStatus_listView");
 
             Find<Button>(coView, "Scan_button").PerformClick();
-            for (int i = 0; i < 200 && coList.Items.Count == 0; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            MainFormHarness.Wait(() => coList.Items.Count > 0);
 
             ArgBlock coStatus;
             Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.WScanStatus(out coStatus));

@@ -101,7 +101,7 @@ namespace IOLMasterTool.Tests
 
             Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.TestModeReadRssi(1, out au8RssiMaster, out au8RssiDevice));
             Assert.Equal(IOL_EErrorType.IOL_NO_ERROR, coLib_m.WQualityStatus(1, out coQuality));
-            Assert.Equal(((ArgBlockWQualityStatusListV113)coQuality).asuQualityStatusEntry[0].s8RSSI_M, (sbyte)au8RssiMaster[3]);
+            Assert.Equal(((ArgBlockWQualityStatusListV113)coQuality).asuQualityStatusEntry[0].s8RSSI_D, (sbyte)au8RssiMaster[3]);
         }
 
         [Fact]

@@ -14,30 +14,14 @@ namespace IOLMasterTool.Tests
         // unique ID of the stand-in's second wireless device (vendor 01A0, device 030002)
         private const string strUniqueID_m = "01 A0 03 00 02 00 00 00 02 ";
 
-        // the view on the tab coTab_p of a connected MainForm
-        public static UserControl View(MainForm coForm_p, string coTab_p)
-        {
-            TabControl coTabs = MainFormHarness.Find<TabControl>(coForm_p, "TabControl_Main");
-            coTabs.SelectedTab = coTabs.TabPages.Cast<TabPage>().Single(t => t.Text == coTab_p);
-            Application.DoEvents();
-            return (UserControl)coTabs.SelectedTab.Controls[0];
-        }
-
         public static readonly object[][] Kinds = { new object[] { "wireless-v11", "Wireless Port Config" }, new object[] { "wireless-v113", "Wireless Port Config V113" } };
 
         // MainForm connected to the master of kind coKind_p, showing the tab coTab_p
         public static MainForm Connect(string coKind_p, string coTab_p, out UserControl coView_p)
         {
             MainForm coForm = MainFormHarness.Connect(coKind_p);
-            coView_p = View(coForm, coTab_p);
+            coView_p = (UserControl)MainFormHarness.View(coForm, coTab_p);
             return coForm;
-        }
-
-        public static string Click(MainForm coForm_p, Control coView_p, string coButton_p)
-        {
-            int iFrom = MainFormHarness.Log(coForm_p).Length;
-            MainFormHarness.Find<Button>(coView_p, coButton_p).PerformClick();
-            return MainFormHarness.Log(coForm_p).Substring(iFrom);
         }
 
         private static void Configure(Control coView_p, string coMode_p)
@@ -56,14 +40,14 @@ namespace IOLMasterTool.Tests
                 Configure(coView, "ROAMING");
                 MainFormHarness.Find<NumericUpDown>(coView, "MaxRetry_numericUpDown").Value = 5;
                 MainFormHarness.Find<NumericUpDown>(coView, "numericUpDownVendorID").Value = 0x1A0;
-                Assert.EndsWith("Done.\n", Click(coForm, coView, "SetPortConfig_button"));
+                Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "SetPortConfig_button"));
                 Configure(coView, "DEACTIVATED");
                 MainFormHarness.Find<TextBox>(coView, "UniqueID_textBox").Text = "";
                 MainFormHarness.Find<NumericUpDown>(coView, "SlotNumber_numericUpDown").Value = 0;
                 MainFormHarness.Find<NumericUpDown>(coView, "MaxRetry_numericUpDown").Value = 0;
                 MainFormHarness.Find<NumericUpDown>(coView, "numericUpDownVendorID").Value = 0;
 
-                Click(coForm, coView, "GetPortConfig_button");
+                MainFormHarness.Press(coView, "GetPortConfig_button");
 
                 Assert.Equal("ROAMING", MainFormHarness.Find<ComboBox>(coView, "PortMode_comboBox").Text);
                 Assert.Equal(strUniqueID_m, MainFormHarness.Find<TextBox>(coView, "UniqueID_textBox").Text);
@@ -79,16 +63,16 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = Connect(coKind_p, coTab_p, out UserControl coView))
             {
                 Configure(coView, "CYCLIC");
-                Click(coForm, coView, "SetPortConfig_button");
-                Assert.Contains("NO_DEVICE", Click(coForm, coView, "GetPortStatus_button"));
+                MainFormHarness.Press(coView, "SetPortConfig_button");
+                Assert.Contains("NO_DEVICE", MainFormHarness.Press(coView, "GetPortStatus_button"));
 
-                Assert.EndsWith("Done.\n", Click(coForm, coView, "PairingUnique_button"));
-                string strStatus = Click(coForm, coView, "GetPortStatus_button");
+                Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "PairingUnique_button"));
+                string strStatus = MainFormHarness.Press(coView, "GetPortStatus_button");
                 Assert.Contains("OPERATE", strStatus);
                 Assert.Contains("Device ID:         196610", strStatus);
 
-                Assert.EndsWith("Done.\n", Click(coForm, coView, "unpairing_button"));
-                Assert.Contains("NO_DEVICE", Click(coForm, coView, "GetPortStatus_button"));
+                Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "unpairing_button"));
+                Assert.Contains("NO_DEVICE", MainFormHarness.Press(coView, "GetPortStatus_button"));
             }
         }
 
@@ -97,11 +81,11 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = Connect(coKind_p, coTab_p, out UserControl coView))
             {
-                Click(coForm, coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
 
-                Assert.EndsWith("Done.\n", Click(coForm, coView, "PairingButton_button"));
-                Assert.Contains("OPERATE", Click(coForm, coView, "GetPortStatus_button"));
-                Click(coForm, coView, "GetPortConfig_button");
+                Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "PairingButton_button"));
+                Assert.Contains("OPERATE", MainFormHarness.Press(coView, "GetPortStatus_button"));
+                MainFormHarness.Press(coView, "GetPortConfig_button");
                 Assert.StartsWith("01 A0 03 00 ", MainFormHarness.Find<TextBox>(coView, "UniqueID_textBox").Text);
             }
         }
@@ -112,18 +96,18 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = Connect("wireless-v113", "Wireless Port Config V113", out UserControl coView))
             {
                 Configure(coView, "CYCLIC_AUTO");
-                Click(coForm, coView, "SetPortConfig_button");
+                MainFormHarness.Press(coView, "SetPortConfig_button");
 
-                Click(coForm, coView, "GetPortQuality_button");
+                MainFormHarness.Press(coView, "GetPortQuality_button");
                 Assert.Equal(new[] { "-54", "-54", "92", "92" }, new[] { "labelRSSI_M", "labelRSSI_D", "labelLQI_M", "labelLQI_D" }.Select(s => MainFormHarness.Find<Label>(coView, s).Text));
                 string strOk = " completed with " + IOL_EErrorType.IOL_NO_ERROR + "\n";
-                Assert.EndsWith(strOk, Click(coForm, coView, "winkOn"));
-                Assert.EndsWith(strOk, Click(coForm, coView, "winkOff"));
+                Assert.EndsWith(strOk, MainFormHarness.Press(coView, "winkOn"));
+                Assert.EndsWith(strOk, MainFormHarness.Press(coView, "winkOff"));
                 MainFormHarness.Find<NumericUpDown>(coView, "PortNumber_numericUpDown").Value = 2;
                 Assert.Equal("----", MainFormHarness.Find<Label>(coView, "labelRSSI_M").Text);
 
                 MainFormHarness.Find<NumericUpDown>(coView, "PortNumber_numericUpDown").Value = 1;
-                Assert.EndsWith("Done.\n", Click(coForm, coView, "unpairing_button"));
+                Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "unpairing_button"));
                 Assert.Equal("CYCLIC", MainFormHarness.Find<ComboBox>(coView, "PortMode_comboBox").Text);
             }
         }
@@ -133,7 +117,7 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = Connect("wireless-v113", "Wireless Port Config V113", out UserControl coView))
             {
-                Assert.Contains(" Done.\n", Click(coForm, coView, "pairAbort_button"));
+                Assert.Contains(" Done.\n", MainFormHarness.Press(coView, "pairAbort_button"));
             }
         }
     }

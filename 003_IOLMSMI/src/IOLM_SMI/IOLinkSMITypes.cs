@@ -137,8 +137,8 @@ namespace IOLM_SMI
         IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY      = 1,    ///< error counter per channel, u16 little endian
         IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP  = 2,    ///< error counter per slot, then 5 retry counters per slot, u16 little endian
         IOLM_SMI_PARAMPAGE_TRACK_TEMPERATURE        = 3,    ///< temperature of the track, s8
-        IOLM_SMI_PARAMPAGE_MASTER_RSSI              = 4,    ///< RSSI of the master per slot, s8
-        IOLM_SMI_PARAMPAGE_DEVICE_RSSI              = 5,    ///< RSSI of the devices per slot, s8
+        IOLM_SMI_PARAMPAGE_MASTER_RSSI              = 4,    ///< RSSI of the master's signal at the device per slot, s8
+        IOLM_SMI_PARAMPAGE_DEVICE_RSSI              = 5,    ///< RSSI of the device's signal at the master per slot, s8
     };
 
     /// <summary> Master types of the master identification</summary>

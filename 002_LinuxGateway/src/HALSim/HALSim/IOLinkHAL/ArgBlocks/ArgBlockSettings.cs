@@ -13,8 +13,8 @@ namespace IOLM_SMI
         public enum IOLM_SMI_EArgBlockID
         {
             SETTINGS_ERROR_COUNTER_LIST     = IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP,
-            SETTINGS_RSSI_LEVEL_MASTER_LIST = IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_RSSI,
-            SETTINGS_RSSI_LEVEL_DEVICE_LIST = IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_DEVICE_RSSI,
+            SETTINGS_RSSI_LEVEL_MASTER_LIST = IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_DEVICE_RSSI,   // level at the master
+            SETTINGS_RSSI_LEVEL_DEVICE_LIST = IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_RSSI,   // level at the device
         };
 
         private byte[] au8Payload;
