@@ -2564,6 +2564,16 @@ namespace IOLM_SMI
       return eResult;
     }
 
+    /*! \brief Function for sending a Settings request to the first controller of a track
+           \param[in]  i32Track_p  track number 1..5
+           \param[in,out] au8Data_p  the request, replaced by the reply
+           \retval    #IOL_NO_ERROR  on success
+           */
+    private IOL_EErrorType TrackSettings(int i32Track_p, ref byte[] au8Data_p)
+    {
+      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data_p);
+    }
+
     /*! \brief Function for reading the error counter of each channel of a track (test mode)
            \param[in]  i32Track_p  track number 1..5
            \param[in]  i32TrackPort_p  port of the track that answers, 1..2
@@ -2617,7 +2627,7 @@ namespace IOLM_SMI
         }
       }
 
-      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      IOL_EErrorType eResult = TrackSettings(i32Track_p, ref au8Data);
       if ((eResult == IOL_EErrorType.IOL_NO_ERROR) && (au8Data.Length >= 2 * u8TestmodeSlots))
       {
         for (int i32Slot = 0; i32Slot < u8TestmodeSlots; i32Slot++)
@@ -2644,7 +2654,7 @@ namespace IOLM_SMI
     {
       au8RssiMaster_p = new byte[] { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_RSSI };
       au8RssiDevice_p = new byte[] { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_DEVICE_RSSI };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8RssiMaster_p);
+      return TrackSettings(i32Track_p, ref au8RssiMaster_p);
     }
 
     /*! \brief Function for starting the continuous TX test mode of a track
@@ -2657,7 +2667,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeStartTx(int i32Track_p, byte u8TxPower_p, int i32Frequency_p, IOL_ETestmodeTxTestPattern eTestPattern_p)
     {
       byte[] au8Data = { 7, (byte)i32Frequency_p, u8TxPower_p, (byte)eTestPattern_p };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      return TrackSettings(i32Track_p, ref au8Data);
     }
 
     /*! \brief Function for starting the continuous RX test mode of a track
@@ -2668,7 +2678,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeStartRx(int i32Track_p, int i32Frequency_p)
     {
       byte[] au8Data = { 6, (byte)i32Frequency_p };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      return TrackSettings(i32Track_p, ref au8Data);
     }
 
     /*! \brief Function for starting the single frequency test mode of a track
@@ -2679,7 +2689,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeStartSingleFrequency(int i32Track_p, int i32Frequency_p)
     {
       byte[] au8Data = { 8, (byte)i32Frequency_p };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      return TrackSettings(i32Track_p, ref au8Data);
     }
 
     /*! \brief Function for resetting the master, which ends every test mode
@@ -2699,7 +2709,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeSetAntennaGain(int i32Track_p, byte u8Gain_p)
     {
       byte[] au8Data = { 10, u8Gain_p };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      return TrackSettings(i32Track_p, ref au8Data);
     }
 
     /*! \brief Function for reading the temperature of a track
@@ -2710,7 +2720,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeGetTemperature(int i32Track_p, out sbyte s8Temperature_p)
     {
       byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_TRACK_TEMPERATURE };
-      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      IOL_EErrorType eResult = TrackSettings(i32Track_p, ref au8Data);
       s8Temperature_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? (sbyte)au8Data[0] : (sbyte)0;
       return eResult;
     }
@@ -2724,7 +2734,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeGetSpacing(int i32Track_p, out byte u8Spacing_p, out byte u8SpacingRequested_p)
     {
       byte[] au8Data = { 0x12 };
-      IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      IOL_EErrorType eResult = TrackSettings(i32Track_p, ref au8Data);
       u8Spacing_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? au8Data[0] : (byte)0;
       u8SpacingRequested_p = (eResult == IOL_EErrorType.IOL_NO_ERROR) ? au8Data[1] : (byte)0;
       return eResult;
@@ -2738,7 +2748,7 @@ namespace IOLM_SMI
     public IOL_EErrorType TestmodeSetSpacing(int i32Track_p, byte u8Spacing_p)
     {
       byte[] au8Data = { 0x13, u8Spacing_p };
-      return Settings(((i32Track_p - 1) * 2) + 1, ref au8Data);
+      return TrackSettings(i32Track_p, ref au8Data);
     }
 
     public IOL_EErrorType ResetToDefaults(int u8Controller_p)

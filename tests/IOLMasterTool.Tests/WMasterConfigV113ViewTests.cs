@@ -35,37 +35,32 @@ namespace IOLMasterTool.Tests
             return coView;
         }
 
-        private static T Find<T>(Control coView_p, string strName_p) where T : Control
-        {
-            return (T)coView_p.Controls.Find(strName_p, true)[0];
-        }
-
         [Fact]
         public void ConfigSetThroughTheViewIsReadBackIntoItsControls()
         {
             WMasterConfigV113_View coSet = NewView();
-            Find<NumericUpDown>(coSet, "MasterID_numericUpDown").Value = 7;
-            Find<TextBox>(coSet, "BlockList_textBox").Text = "40 00 11 00 00 00 00 22 00 02";
-            Find<NumericUpDown>(coSet, "AdvConnectivity_numericUpDown").Value = 0x0102;
-            Find<NumericUpDown>(coSet, "PairingTimeout_numericUpDown").Value = 9;
-            Find<NumericUpDown>(coSet, "ServiceTrack_numericUpDown").Value = 2;
-            Find<ComboBox>(coSet, "ServiceTrackMode_comboBox").SelectedIndex = 1;
-            Find<NumericUpDown>(coSet, "NumberOfTracks_numericUpDown").Value = 2;
-            Find<NumericUpDown>(coSet, "Track2TxPower_numericUpDown").Value = 12;
-            Find<Button>(coSet, "SetMasterConfig_button").PerformClick();
+            MainFormHarness.Find<NumericUpDown>(coSet, "MasterID_numericUpDown").Value = 7;
+            MainFormHarness.Find<TextBox>(coSet, "BlockList_textBox").Text = "40 00 11 00 00 00 00 22 00 02";
+            MainFormHarness.Find<NumericUpDown>(coSet, "AdvConnectivity_numericUpDown").Value = 0x0102;
+            MainFormHarness.Find<NumericUpDown>(coSet, "PairingTimeout_numericUpDown").Value = 9;
+            MainFormHarness.Find<NumericUpDown>(coSet, "ServiceTrack_numericUpDown").Value = 2;
+            MainFormHarness.Find<ComboBox>(coSet, "ServiceTrackMode_comboBox").SelectedIndex = 1;
+            MainFormHarness.Find<NumericUpDown>(coSet, "NumberOfTracks_numericUpDown").Value = 2;
+            MainFormHarness.Find<NumericUpDown>(coSet, "Track2TxPower_numericUpDown").Value = 12;
+            MainFormHarness.Find<Button>(coSet, "SetMasterConfig_button").PerformClick();
             Assert.EndsWith("Done.\n", coSet.log_richTextBox_m.Text);
 
             WMasterConfigV113_View coGet = NewView();
             coGet.UpdateMasterConfigView();
 
-            Assert.Equal(7, Find<NumericUpDown>(coGet, "MasterID_numericUpDown").Value);
-            Assert.Equal("40 00 11 00 00 00 00 22 00 02 ", Find<TextBox>(coGet, "BlockList_textBox").Text);
-            Assert.Equal(0x0102, Find<NumericUpDown>(coGet, "AdvConnectivity_numericUpDown").Value);
-            Assert.Equal(9, Find<NumericUpDown>(coGet, "PairingTimeout_numericUpDown").Value);
-            Assert.Equal(2, Find<NumericUpDown>(coGet, "ServiceTrack_numericUpDown").Value);
-            Assert.Equal(1, Find<ComboBox>(coGet, "ServiceTrackMode_comboBox").SelectedIndex);
-            Assert.Equal(2, Find<NumericUpDown>(coGet, "NumberOfTracks_numericUpDown").Value);
-            Assert.Equal(12, Find<NumericUpDown>(coGet, "Track2TxPower_numericUpDown").Value);
+            Assert.Equal(7, MainFormHarness.Find<NumericUpDown>(coGet, "MasterID_numericUpDown").Value);
+            Assert.Equal("40 00 11 00 00 00 00 22 00 02 ", MainFormHarness.Find<TextBox>(coGet, "BlockList_textBox").Text);
+            Assert.Equal(0x0102, MainFormHarness.Find<NumericUpDown>(coGet, "AdvConnectivity_numericUpDown").Value);
+            Assert.Equal(9, MainFormHarness.Find<NumericUpDown>(coGet, "PairingTimeout_numericUpDown").Value);
+            Assert.Equal(2, MainFormHarness.Find<NumericUpDown>(coGet, "ServiceTrack_numericUpDown").Value);
+            Assert.Equal(1, MainFormHarness.Find<ComboBox>(coGet, "ServiceTrackMode_comboBox").SelectedIndex);
+            Assert.Equal(2, MainFormHarness.Find<NumericUpDown>(coGet, "NumberOfTracks_numericUpDown").Value);
+            Assert.Equal(12, MainFormHarness.Find<NumericUpDown>(coGet, "Track2TxPower_numericUpDown").Value);
         }
 
         [Fact]
@@ -73,9 +68,9 @@ namespace IOLMasterTool.Tests
         {
             WMasterConfigV113_View coView = NewView();
             coLib_m.SetScanStatusCallback(coView.ScanStatus);
-            ListView coList = Find<ListView>(coView, "ScanStatus_listView");
+            ListView coList = MainFormHarness.Find<ListView>(coView, "ScanStatus_listView");
 
-            Find<Button>(coView, "Scan_button").PerformClick();
+            MainFormHarness.Find<Button>(coView, "Scan_button").PerformClick();
             MainFormHarness.Wait(() => coList.Items.Count > 0);
 
             ArgBlock coStatus;
