@@ -108,6 +108,11 @@ namespace IOLM_SMI
     const byte u8TestmodeChannels = 80;
     const byte u8TestmodeRetries = 5;
 
+    /*! Test mode counters of every track, kept between the reads of the single tracks */
+    UInt16[,] au16ErrorCounterChannel_m;
+    UInt16[,] au16PeakErrorRate_m;
+    UInt16[,,] au16RetryCounter_m;
+
     /*! \brief  Function to close the connection to an IO-Link master.
           \param[in]  pvHandle_p  context used to distinguish different IO-Link master connections
 
@@ -2577,20 +2582,24 @@ namespace IOLM_SMI
     /*! \brief Function for reading the error counter of each channel of a track (test mode)
            \param[in]  i32Track_p  track number 1..5
            \param[in]  i32TrackPort_p  port of the track that answers, 1..2
-           \param[out] au16ErrorCounter_p  error counter [track - 1, channel], 0xFFFF where unknown
+           \param[out] au16ErrorCounter_p  error counter [track - 1, channel] of every track read so far, 0xFFFF where unknown
            \retval    #IOL_NO_ERROR  on success
            */
     public IOL_EErrorType TestmodeReadChannel(int i32Track_p, int i32TrackPort_p, out UInt16[,] au16ErrorCounter_p)
     {
       byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY };
-      au16ErrorCounter_p = new UInt16[u8TestmodeTracks, u8TestmodeChannels];
-      for (int i32Channel = 0; i32Channel < u8TestmodeChannels; i32Channel++)
+      if (au16ErrorCounterChannel_m == null)
       {
-        for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
+        au16ErrorCounterChannel_m = new UInt16[u8TestmodeTracks, u8TestmodeChannels];
+        for (int i32Channel = 0; i32Channel < u8TestmodeChannels; i32Channel++)
         {
-          au16ErrorCounter_p[i32Track, i32Channel] = 0xFFFF;
+          for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
+          {
+            au16ErrorCounterChannel_m[i32Track, i32Channel] = 0xFFFF;
+          }
         }
       }
+      au16ErrorCounter_p = au16ErrorCounterChannel_m;
 
       IOL_EErrorType eResult = Settings(((i32Track_p - 1) * 2) + i32TrackPort_p, ref au8Data);
       if (eResult == IOL_EErrorType.IOL_NO_ERROR)
@@ -2605,27 +2614,32 @@ namespace IOLM_SMI
 
     /*! \brief Function for reading the error and retry counters of each slot of a track (test mode)
            \param[in]  i32Track_p  track number 1..5
-           \param[out] au16PeakErrorRate_p  errors per 4096 frames [track - 1, slot], 0xFFFF where unknown
+           \param[out] au16PeakErrorRate_p  errors per 4096 frames [track - 1, slot] of every track read so far, 0xFFFF where unknown
            \param[out] au16RetryCounter_p  retry counters [retry - 1, track - 1, slot], 0xFFFF where unknown
            \retval    #IOL_NO_ERROR  on success
            */
     public IOL_EErrorType TestmodeReadErrorCounter(int i32Track_p, out UInt16[,] au16PeakErrorRate_p, out UInt16[,,] au16RetryCounter_p)
     {
       byte[] au8Data = { (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_LINK_QUALITY_PEP };
-      au16PeakErrorRate_p = new UInt16[u8TestmodeTracks, u8TestmodeSlots];
-      au16RetryCounter_p = new UInt16[u8TestmodeRetries, u8TestmodeTracks, u8TestmodeSlots];
-
-      for (int i32Slot = 0; i32Slot < u8TestmodeSlots; i32Slot++)
+      if (au16PeakErrorRate_m == null)
       {
-        for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
+        au16PeakErrorRate_m = new UInt16[u8TestmodeTracks, u8TestmodeSlots];
+        au16RetryCounter_m = new UInt16[u8TestmodeRetries, u8TestmodeTracks, u8TestmodeSlots];
+
+        for (int i32Slot = 0; i32Slot < u8TestmodeSlots; i32Slot++)
         {
-          au16PeakErrorRate_p[i32Track, i32Slot] = 0xFFFF;
-          for (int i32Retry = 0; i32Retry < u8TestmodeRetries; i32Retry++)
+          for (int i32Track = 0; i32Track < u8TestmodeTracks; i32Track++)
           {
-            au16RetryCounter_p[i32Retry, i32Track, i32Slot] = 0xFFFF;
+            au16PeakErrorRate_m[i32Track, i32Slot] = 0xFFFF;
+            for (int i32Retry = 0; i32Retry < u8TestmodeRetries; i32Retry++)
+            {
+              au16RetryCounter_m[i32Retry, i32Track, i32Slot] = 0xFFFF;
+            }
           }
         }
       }
+      au16PeakErrorRate_p = au16PeakErrorRate_m;
+      au16RetryCounter_p = au16RetryCounter_m;
 
       IOL_EErrorType eResult = TrackSettings(i32Track_p, ref au8Data);
       if ((eResult == IOL_EErrorType.IOL_NO_ERROR) && (au8Data.Length >= 2 * u8TestmodeSlots))

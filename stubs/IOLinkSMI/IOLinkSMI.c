@@ -363,7 +363,7 @@ static int iStatus(M *m, int p, u16 *pu16Diag_p)
   Port *o = &m->asPort[p];
   u8 *c = o->au8Cfg;
   Dev *d = psDevOf(m, p);
-  int boW = boWireless(m), boCheck = boW ? (c[2] == 9 || c[2] == 11) && u32BE(c + 6, 2) : c[2] == 1 || c[2] == 6;
+  int boW = boWireless(m), boCheck = boW ? c[3] != 0 : c[2] == 1 || c[2] == 6; /* wireless: validation other than NO_CHECK */
   Track *t = c[13] >= 1 && c[13] <= m->iTracks ? &m->asTrack[c[13]] : NULL;
   *pu16Diag_p = 0;
   switch (boW ? !!c[2] : c[2])
@@ -1269,6 +1269,8 @@ static M *psOpen(void)
     vInitDev(m, &m->asDev[i], i);
     m->asPort[i + 1].psDev = boWireless(m) ? NULL : &m->asDev[i];
   }
+  for (i = 1; i <= m->iPorts && boWireless(m); i++)
+    m->asPort[i].au8Cfg[13] = (u8)((i - 1) / 8 + 1);   /* each wireless port starts on its own track */
   for (i = 1; i <= m->iTracks; i++)
   {
     m->asTrack[i].u8Mode = 1;                          /* IOLM_SMI_E_TRACK_ON */

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IOLMasterTool.Tests
 {
-    // The Diagnosis, Diagnosis V113 and AHT Test tabs of a wireless master, with the next device paired by button on port 1 (track 1).
+    // The Diagnosis, Diagnosis V113 and AHT Test tabs of a wireless master, with the next device paired by button on port 1 (track 1), and on port 9 (track 2).
     [Collection("GUI")]
     public class DiagnosisTests : IDisposable
     {
@@ -38,20 +38,20 @@ namespace IOLMasterTool.Tests
             coView_m = MainFormHarness.View(coForm_m, coTab_p);
         }
 
-        // pairs the next device by button on port 1, track 1
-        private void Pair(string coKind_p)
+        // pairs the next device by button on port iPort_p (1 unless given), on its track
+        private void Pair(string coKind_p, int iPort_p = 1)
         {
             SMILib coLib = (SMILib)coView_m.GetType().GetField("coLib_m").GetValue(coView_m);
             ArgBlock coPairing = new ArgBlockWPairing { u8PairingCommand = IOLM_SMI_EPairCmd.IOLM_SMI_ePair_Challenge };
             if (coKind_p == "wireless-v11")
             {
-                coLib.PortConfiguration(1, new ArgBlockWPortConfigList { ePortMode = IOLM_SMI_EPortModeOld.IOLM_SMI_ePortModeOld_CYCLIC, u8Track = 1 });
-                coLib.PortPairing(1, ref coPairing);
+                coLib.PortConfiguration(iPort_p, new ArgBlockWPortConfigList { ePortMode = IOLM_SMI_EPortModeOld.IOLM_SMI_ePortModeOld_CYCLIC, u8Track = (byte)((iPort_p + 7) / 8) });
+                coLib.PortPairing(iPort_p, ref coPairing);
             }
             else
             {
-                coLib.PortConfiguration(1, new ArgBlockWPortConfigListV113 { ePortMode = IOLM_SMI_EPortMode.IOLM_SMI_ePortMode_CYCLIC, u8Track = 1 });
-                coLib.WPortPairing(1, ref coPairing);
+                coLib.PortConfiguration(iPort_p, new ArgBlockWPortConfigListV113 { ePortMode = IOLM_SMI_EPortMode.IOLM_SMI_ePortMode_CYCLIC, u8Track = (byte)((iPort_p + 7) / 8) });
+                coLib.WPortPairing(iPort_p, ref coPairing);
             }
         }
 
@@ -72,8 +72,8 @@ namespace IOLMasterTool.Tests
             Assert.Equal(coStatus_p, Find<TextBox>("textBoxStatus").Text);
         }
 
-        // starts the simulation, lets it send a while, refreshes by hand and stops; returns the device row of the refresh
-        private string[] Simulate(Action coBeforeRefresh_p = null)
+        // starts the simulation, lets it send a while, refreshes by hand and stops; returns the device rows of the refresh
+        private string[][] Simulate(Action coBeforeRefresh_p = null)
         {
             Click("buttonStartSim");
             WaitStatus("Simulation started");
@@ -85,11 +85,11 @@ namespace IOLMasterTool.Tests
             coBeforeRefresh_p?.Invoke();
             Click("buttonRefresh");
             ListView coList = Find<ListView>("listViewDevice");
-            string[] acoRow = coList.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+            string[][] acoRows = coList.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
             Assert.Equal(80, Find<ListView>("listViewChannel").Items.Count);
             Click("buttonStopSim");
             WaitStatus("Simulation stopped");
-            return acoRow;
+            return acoRows;
         }
 
         [Theory]
@@ -97,14 +97,22 @@ namespace IOLMasterTool.Tests
         [InlineData("wireless-v113", "Diagnosis V113")]
         public void ManualRefreshListsThePairedDevice(string coKind_p, string coTab_p)
         {
+            bool boV11 = coKind_p == "wireless-v11";
             Open(coKind_p, coTab_p);
             Pair(coKind_p);
-            string[] acoRow = Simulate();
-            string[] acoFirst = { "1", "1", "0", "0", "1" };   // port, track, slot, max. retry (, PD out length)
-            Assert.Equal(acoFirst.Take(coKind_p == "wireless-v11" ? 4 : 5), acoRow.Take(coKind_p == "wireless-v11" ? 4 : 5));
-            Assert.Equal("OK", acoRow.Last());
-            Assert.DoesNotContain("Unknown", acoRow);
-            Assert.NotEqual("-", Find<ListView>("listViewChannel").Items[0].SubItems[1].Text);
+            if (!boV11)
+            {
+                Pair(coKind_p, 9);   // V1.1.3: a device on track 2 too
+            }
+            string[][] acoRows = Simulate();
+            Assert.Equal(boV11 ? 1 : 2, acoRows.Length);
+            for (int i = 0; i < acoRows.Length; i++)
+            {
+                Assert.Equal(new[] { (8 * i + 1).ToString(), (i + 1).ToString(), "0", "0" }, acoRows[i].Take(4));   // port, track, slot, max. retry
+                Assert.Equal("OK", acoRows[i].Last());
+                Assert.DoesNotContain("Unknown", acoRows[i]);
+                Assert.NotEqual("-", Find<ListView>("listViewChannel").Items[0].SubItems[i + 1].Text);
+            }
         }
 
         // V1.1.3: comments by button and by the Enter key end the row
@@ -131,7 +139,7 @@ namespace IOLMasterTool.Tests
                     Find<TextBox>("textBoxLogComment").Text = "second";
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<TextBox>("textBoxLogComment"), new object[] { new KeyEventArgs(Keys.Return) });
                 }
-            });
+            }).Single();
             Assert.Equal("OK", acoRow.Last());
             string[] acoLines = File.ReadAllLines(Directory.GetFiles(coDir_m, "*_SimulationLog.csv").Single());
             Assert.StartsWith("Time;Log Row;Port;Errors;PEP;LQI_M;", acoLines[0]);

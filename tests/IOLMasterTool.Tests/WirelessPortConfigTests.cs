@@ -37,6 +37,13 @@ namespace IOLMasterTool.Tests
         {
             using (MainForm coForm = Connect(coKind_p, coTab_p, out UserControl coView))
             {
+                // a port that nothing configured reads back with its own track
+                foreach (int iPort in new[] { 9, 1 })
+                {
+                    MainFormHarness.Find<NumericUpDown>(coView, "PortNumber_numericUpDown").Value = iPort;
+                    MainFormHarness.Press(coView, "GetPortConfig_button");
+                    Assert.Equal((iPort + 7) / 8, MainFormHarness.Find<NumericUpDown>(coView, "TrackNumber_numericUpDown").Value);
+                }
                 Configure(coView, "ROAMING");
                 MainFormHarness.Find<NumericUpDown>(coView, "MaxRetry_numericUpDown").Value = 5;
                 MainFormHarness.Find<NumericUpDown>(coView, "numericUpDownVendorID").Value = 0x1A0;
@@ -63,6 +70,8 @@ namespace IOLMasterTool.Tests
             using (MainForm coForm = Connect(coKind_p, coTab_p, out UserControl coView))
             {
                 Configure(coView, "CYCLIC");
+                MainFormHarness.Find<NumericUpDown>(coView, "numericUpDownVendorID").Value = 0x1A0;
+                MainFormHarness.Find<NumericUpDown>(coView, "numericUpDownDeviceID").Value = 0x030003;   // not the device's, validation NO_CHECK
                 MainFormHarness.Press(coView, "SetPortConfig_button");
                 Assert.Contains("NO_DEVICE", MainFormHarness.Press(coView, "GetPortStatus_button"));
 
@@ -70,6 +79,9 @@ namespace IOLMasterTool.Tests
                 string strStatus = MainFormHarness.Press(coView, "GetPortStatus_button");
                 Assert.Contains("OPERATE", strStatus);
                 Assert.Contains("Device ID:         196610", strStatus);
+                MainFormHarness.Find<ComboBox>(coView, "comboBoxInspection").Text = "TYPE_COMP_V11";
+                MainFormHarness.Press(coView, "SetPortConfig_button");
+                Assert.Contains("-> 0x1803", MainFormHarness.Press(coView, "GetPortStatus_button"));
 
                 Assert.EndsWith("Done.\n", MainFormHarness.Press(coView, "unpairing_button"));
                 Assert.Contains("NO_DEVICE", MainFormHarness.Press(coView, "GetPortStatus_button"));
