@@ -125,91 +125,95 @@ namespace IOLW_Master_GUI
             eStatus = coLib_m.DeviceRead(iPortNr_m, coArgBlock, out coResponse);
 
             Parameter_dataGridView.CellValueChanged -= Parameter_dataGridView_CellValueChanged; // disable value change event handler to avoid wrong DataGridview color changes
-
-            if ((IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR != eStatus) || ((null != coResponse)
-                    && ((IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_READ_SERVICE == coResponse.eArgBlockID)
-                    || (IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_WRITE_SERVICE == coResponse.eArgBlockID))))
+            try
             {
-                IOLM_SMI.ArgBlockOnRequestData coRequestData = null;
-
-                if (null != coResponse)
+                if ((IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR != eStatus) || ((null != coResponse)
+                        && ((IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_READ_SERVICE == coResponse.eArgBlockID)
+                        || (IOLM_SMI.IOLM_SMI_EArgBlockID.IOLM_SMI_WRITE_SERVICE == coResponse.eArgBlockID))))
                 {
-                    coRequestData = (IOLM_SMI.ArgBlockOnRequestData)coResponse;
-                }
+                    IOLM_SMI.ArgBlockOnRequestData coRequestData = null;
 
-                IsduParamList coCurrentIsduData = null;
-                vGetIoddData((int)PortNumber_numericUpDown.Value, ref coCurrentIsduData);
-
-                foreach (IsduParameter coIsduParam in coCurrentIsduData.coIsduData_m)
-                {
-                    if ((u16Index == coIsduParam.u16Index_m) && (u8SubIndex == coIsduParam.u8Subindex_m))
+                    if (null != coResponse)
                     {
-                        coUpdateList.Add(coGridRow_p);  // add selected row to update list
+                        coRequestData = (IOLM_SMI.ArgBlockOnRequestData)coResponse;
+                    }
 
-                        if ((coIsduParam.coDataType_m != "RecordT") && (coIsduParam.coDataType_m != "ArrayT"))
+                    IsduParamList coCurrentIsduData = null;
+                    vGetIoddData((int)PortNumber_numericUpDown.Value, ref coCurrentIsduData);
+
+                    foreach (IsduParameter coIsduParam in coCurrentIsduData.coIsduData_m)
+                    {
+                        if ((u16Index == coIsduParam.u16Index_m) && (u8SubIndex == coIsduParam.u8Subindex_m))
                         {
-                            if (null != coRequestData)
+                            coUpdateList.Add(coGridRow_p);  // add selected row to update list
+
+                            if ((coIsduParam.coDataType_m != "RecordT") && (coIsduParam.coDataType_m != "ArrayT"))
                             {
-                                coIsduParam.DeserializeValue(coRequestData.au8Data, false);
-                                coGridRow_p.Cells[VALUE_COL].Value = coIsduParam.coValue_m;
-                            }
-                            break;
-                        }
-                        else
-                        {
-                            bool boProcess = true;
-                            for (byte subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
-                            {
-                                boProcess = false;
-                                foreach (IsduParameter coIsduSubParam in coCurrentIsduData.coIsduData_m)
+                                if (null != coRequestData)
                                 {
-                                    if ((u16Index == coIsduSubParam.u16Index_m) && (subidx == coIsduSubParam.u8Subindex_m))
+                                    coIsduParam.DeserializeValue(coRequestData.au8Data, false);
+                                    coGridRow_p.Cells[VALUE_COL].Value = coIsduParam.coValue_m;
+                                }
+                                break;
+                            }
+                            else
+                            {
+                                bool boProcess = true;
+                                for (byte subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
+                                {
+                                    boProcess = false;
+                                    foreach (IsduParameter coIsduSubParam in coCurrentIsduData.coIsduData_m)
                                     {
-                                        if (null != coRequestData)
+                                        if ((u16Index == coIsduSubParam.u16Index_m) && (subidx == coIsduSubParam.u8Subindex_m))
                                         {
-                                            coIsduSubParam.DeserializeValue(coRequestData.au8Data, true);
-                                        }
-
-                                        foreach (DataGridViewRow row in Parameter_dataGridView.Rows)
-                                        {
-                                            if (row.Cells[0].Value.ToString().Equals(u16Index.ToString()) && row.Cells[1].Value.ToString().Equals(subidx.ToString()))
+                                            if (null != coRequestData)
                                             {
-                                                if (IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR == eStatus)
-                                                {
-                                                    row.Cells[VALUE_COL].Value = coIsduSubParam.coValue_m;
-                                                }
-                                                coUpdateList.Add(row);
+                                                coIsduSubParam.DeserializeValue(coRequestData.au8Data, true);
                                             }
-                                        }
 
-                                        boProcess = true;
-                                        break;
+                                            foreach (DataGridViewRow row in Parameter_dataGridView.Rows)
+                                            {
+                                                if (row.Cells[0].Value.ToString().Equals(u16Index.ToString()) && row.Cells[1].Value.ToString().Equals(subidx.ToString()))
+                                                {
+                                                    if (IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR == eStatus)
+                                                    {
+                                                        row.Cells[VALUE_COL].Value = coIsduSubParam.coValue_m;
+                                                    }
+                                                    coUpdateList.Add(row);
+                                                }
+                                            }
+
+                                            boProcess = true;
+                                            break;
+                                        }
                                     }
                                 }
                             }
                         }
                     }
                 }
-            }
 
-            if (IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR != eStatus)
-            {
-                foreach (DataGridViewRow row in coUpdateList)
+                if (IOLM_SMI.IOL_EErrorType.IOL_E_NO_ERROR != eStatus)
                 {
-                    row.Cells[VALUE_COL].Style.BackColor = ERROR_COLOR;
+                    foreach (DataGridViewRow row in coUpdateList)
+                    {
+                        row.Cells[VALUE_COL].Style.BackColor = ERROR_COLOR;
+                    }
+                    log_richTextBox_m.AppendText("Read Request data failed with error " + eStatus.ToString() + "\n");
                 }
-                log_richTextBox_m.AppendText("Read Request data failed with error " + eStatus.ToString() + "\n");
-            }
-            else
-            {
-                foreach (DataGridViewRow row in coUpdateList)
+                else
                 {
-                    row.Cells[VALUE_COL].Style.BackColor = OK_COLOR;
+                    foreach (DataGridViewRow row in coUpdateList)
+                    {
+                        row.Cells[VALUE_COL].Style.BackColor = OK_COLOR;
+                    }
+                    log_richTextBox_m.AppendText("Read OK\n");
                 }
-                log_richTextBox_m.AppendText("Read OK\n");
             }
-
-            Parameter_dataGridView.CellValueChanged += Parameter_dataGridView_CellValueChanged; // re-enable value change event handler
+            finally
+            {
+                Parameter_dataGridView.CellValueChanged += Parameter_dataGridView_CellValueChanged; // re-enable value change event handler
+            }
         }
 
         private void Read_button_Click(object sender, EventArgs e)
