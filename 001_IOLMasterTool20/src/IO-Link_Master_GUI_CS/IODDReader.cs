@@ -48,7 +48,7 @@ namespace IOLW_Master_GUI
         {
 
           coDeviceData_m = new DeviceData();
-          using (FileStream fileStream = new FileStream(openFileDialog.FileName, FileMode.Open))
+          using (FileStream fileStream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read))
           {
             using (XmlReader reader = XmlReader.Create(fileStream))
             {
@@ -728,9 +728,9 @@ namespace IOLW_Master_GUI
 
       this.coDeviceData_m.coISDUParameters_m.Add(iSDUParameterTmp);
 
-          for (byte u8Index = 1; u8Index <= ((ArrayT)var.Item).count; u8Index++)
+          for (int iSubindex = 1; iSubindex <= ((ArrayT)var.Item).count; iSubindex++)
           {
-            this.log_richTextBox_m.AppendText("           " + var.id + ": " + ((ArrayT)var.Item).id + ", Index=" + var.index.ToString() + ", Subindex=" + u8Index.ToString() + "\n");
+            this.log_richTextBox_m.AppendText("           " + var.id + ": " + ((ArrayT)var.Item).id + ", Index=" + var.index.ToString() + ", Subindex=" + iSubindex.ToString() + "\n");
 
         //First find type
         String strType = ((ArrayT)var.Item).Item.GetType().Name;
@@ -758,7 +758,7 @@ namespace IOLW_Master_GUI
             IsduParameter iSDUItemTmp = new IsduParameter(
                 ((ArrayT)var.Item).id,
                 var.index,
-                (byte)u8Index,
+                (byte)iSubindex,
                 var.accessRights.Equals(AccessRightsT.ro) || var.accessRights.Equals(AccessRightsT.rw), //Read Flag
                 var.accessRights.Equals(AccessRightsT.wo) || var.accessRights.Equals(AccessRightsT.rw), //Write Flag
                 (!var.excludedFromDataStorage),
@@ -766,7 +766,7 @@ namespace IOLW_Master_GUI
                 getTypeLength(datatype),
                 "",
                 ((ArrayT)var.Item).subindexAccessSupported,
-                    (((ArrayT)var.Item).count - u8Index)*getTypeLength(datatype));
+                    (((ArrayT)var.Item).count - iSubindex)*getTypeLength(datatype));
                                                                   
             this.coDeviceData_m.coISDUParameters_m.Add(iSDUItemTmp);
             //add length to array item length
@@ -972,13 +972,13 @@ namespace IOLW_Master_GUI
                   this.coDeviceData_m.iFSInBits_m++;
                 }else if (simpleType.ToString().Equals("IntegerT"))
                 {
-                  iFsProcDataLen += (((IntegerT)recordItem.Item).bitLength / 8);
-                  this.log_richTextBox_m.AppendText("         BitLength: " + (((IntegerT)recordItem.Item).bitLength).ToString() + "\n");
-                  if (((IntegerT)recordItem.Item).bitLength == 16)
+                  iFsProcDataLen += (((IntegerT)simpleType).bitLength / 8);
+                  this.log_richTextBox_m.AppendText("         BitLength: " + (((IntegerT)simpleType).bitLength).ToString() + "\n");
+                  if (((IntegerT)simpleType).bitLength == 16)
                   {
                     this.coDeviceData_m.iFSInInt16_m++;
                   }
-                  else if (((IntegerT)recordItem.Item).bitLength == 32)
+                  else if (((IntegerT)simpleType).bitLength == 32)
                   {
                     this.coDeviceData_m.iFSInInt32_m++;
                   }
@@ -1031,7 +1031,7 @@ namespace IOLW_Master_GUI
             if (recordItem != null && recordItem.subindex <= 0x7F)
             {
               this.log_richTextBox_m.AppendText("         SubIndex: " + recordItem.subindex.ToString() + "\n");
-              this.log_richTextBox_m.AppendText("         SimpleDatatype: " + ((SimpleDatatypeT)recordItem.Item).ToString() + "\n");
+              this.log_richTextBox_m.AppendText("         SimpleDatatype: " + recordItem.Item.ToString() + "\n");
               if (recordItem.subindex == 0x7F)
               {
                 //OctetString for SafetyPDU
@@ -1070,13 +1070,13 @@ namespace IOLW_Master_GUI
                 }
                 else if (simpleType.ToString().Equals("IntegerT"))
                 {
-                  iFsProcDataLen += (((IntegerT)recordItem.Item).bitLength / 8);
-                  this.log_richTextBox_m.AppendText("         BitLength: " + (((IntegerT)recordItem.Item).bitLength).ToString() + "\n");
-                  if (((IntegerT)recordItem.Item).bitLength == 16)
+                  iFsProcDataLen += (((IntegerT)simpleType).bitLength / 8);
+                  this.log_richTextBox_m.AppendText("         BitLength: " + (((IntegerT)simpleType).bitLength).ToString() + "\n");
+                  if (((IntegerT)simpleType).bitLength == 16)
                   {
                     this.coDeviceData_m.iFSOutInt16_m++;
                   }
-                  else if (((IntegerT)recordItem.Item).bitLength == 32)
+                  else if (((IntegerT)simpleType).bitLength == 32)
                   {
                     this.coDeviceData_m.iFSOutInt32_m++;
                   }
