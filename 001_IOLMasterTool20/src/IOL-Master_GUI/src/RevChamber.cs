@@ -741,7 +741,7 @@ namespace IOLW_Master_GUI
                 {
                     ThreadRunning = false;
                     Thread.Sleep(50);
-                    while (threadIsRunning)
+                    while (threadIsRunning && thread.IsAlive)
                     {
                         Thread.Sleep(10);
                     }
