@@ -527,12 +527,13 @@ namespace IOLW_Master_GUI
                     if (s_DeviceConstParameters.boSafety_m)
                     {
                         int iValue;
+                        uint u32Value;
 
                         // extract authentication values
-                        int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4200, 1 ), out iValue ); // 2.6.0, 5.3.1.3
-                        Auth1_numericUpDown.Value = iValue;
-                        int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4200, 2 ), out iValue ); // 2.6.0, 5.3.1.3
-                        Auth2_numericUpDown.Value = iValue;
+                        uint.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4200, 1 ), out u32Value ); // 2.6.0, 5.3.1.3
+                        Auth1_numericUpDown.Value = u32Value;
+                        uint.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4200, 2 ), out u32Value ); // 2.6.0, 5.3.1.3
+                        Auth2_numericUpDown.Value = u32Value;
                         int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4200, 4 ), out iValue ); // 2.6.0, 5.3.1.3
                         AuthCRC_numericUpDown.Value = iValue;
 
@@ -545,8 +546,8 @@ namespace IOLW_Master_GUI
                         WDTimeout_numericUpDown.Value = iValue;
                         int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4201, 4 ), out iValue );
                         IOStructCRC_numericUpDown.Value = iValue;
-                        int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4201, 5 ), out iValue );
-                        TechParCRC_numericUpDown.Value = iValue;
+                        uint.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4201, 5 ), out u32Value );
+                        TechParCRC_numericUpDown.Value = u32Value;
                         int.TryParse( s_DeviceConstParameters.GetIsduValue( 0x4201, 6 ), out iValue );
                         ProtParCRC_numericUpDown.Value = iValue;
 
