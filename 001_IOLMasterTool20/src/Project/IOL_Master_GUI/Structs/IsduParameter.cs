@@ -172,6 +172,8 @@ namespace IOLW_Master_GUI
                 float fValue;
                 float.TryParse(coValue_m, out fValue);
                 au8TempValue = BitConverter.GetBytes(fValue);
+                if (BitConverter.IsLittleEndian)
+                    Array.Reverse(au8TempValue);
             }
             #endregion
             #region Time
@@ -329,7 +331,10 @@ namespace IOLW_Master_GUI
             #region Float32
             else if (coDataType_m == "Float32T")
             {
-                coValue_m = BitConverter.ToSingle(au8TempValue, 0).ToString();
+                byte[] au8Float = au8TempValue.Take(4).ToArray();
+                if (BitConverter.IsLittleEndian)
+                    Array.Reverse(au8Float);
+                coValue_m = BitConverter.ToSingle(au8Float, 0).ToString();
             }
             #endregion
             #region Time
