@@ -107,6 +107,9 @@ namespace IOLW_Master_GUI {
 						au8ErrorCounter[0] = (byte)ArgBlockSettings.IOLM_SMI_EArgBlockID.SETTINGS_ERROR_COUNTER_LIST;
 						au8DevRSSILevel[0] = (byte)ArgBlockSettings.IOLM_SMI_EArgBlockID.SETTINGS_RSSI_LEVEL_DEVICE_LIST;
 						au8MasterRSSILevel[0] = (byte)ArgBlockSettings.IOLM_SMI_EArgBlockID.SETTINGS_RSSI_LEVEL_MASTER_LIST;
+						for (int i32SlotNum = 0; i32SlotNum < C_USED_SLOTS_PER_USED_TRACKS; i32SlotNum++) {
+							aau16Errors[i32TrackNum - 1, i32SlotNum] = C_VALIDATION_ERROR;
+						}
 						eErrorType = coLib_m.Settings(i32PortNumber, ref au8ErrorCounter);
 
 						if (eErrorType != IOL_EErrorType.IOL_E_NO_ERROR) {
@@ -281,7 +284,10 @@ namespace IOLW_Master_GUI {
 				}
 			}
 
-			catch {
+			catch (Exception ex) {
+				this.log_richTextBox.Invoke(new MethodInvoker(delegate () {
+					log_richTextBox.AppendText("read results exception: " + ex.Message + "\n");
+				}));
 			}
 
 			if (boSuccess == false) {
