@@ -85,7 +85,15 @@ namespace IOLW_Master_GUI
 
             for (int i = 0; i < au8data_l.Count(); i++)
             {
-                if (hexdata_l[i] != "") au8data_l[i] = Convert.ToByte(hexdata_l[i], 16);
+                try
+                {
+                    if (hexdata_l[i] != "") au8data_l[i] = Convert.ToByte(hexdata_l[i], 16);
+                }
+                catch
+                {
+                    log_richTextBox_m.AppendText("Text is not in HEX - Format...\n");
+                    return;
+                }
             }
 
             oArgBlock.u16Index = (ushort)OrdIndex_numericUpDown.Value;
@@ -226,7 +234,7 @@ namespace IOLW_Master_GUI
                 {
                     try
                     {
-                        switch (dataStrings[0])
+                        switch (dataStrings.FirstOrDefault())
                         {
                             case "W":
                                 Index = (ushort)Convert.ToInt32(dataStrings[1]);
@@ -335,6 +343,7 @@ namespace IOLW_Master_GUI
                                 }
 
                                 string[] datarw = fileContent_p[i].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList().ToArray();
+                                Array.Resize(ref datarw, 5);
                                 datarw[4] = data;
                                 fileContent_p[i] = datarw[0] + ";" + datarw[1] + ";" + datarw[2] + ";" + datarw[3] + ";" + datarw[4] + ";";
                                 break;
