@@ -943,7 +943,7 @@ static int iWPortPairing(M *m, int p, P *psP)
   return iPairing(m, p, psP, boV113(m));
 }
 
-/* ArgBlockWMasterConfig V1.1 [02 00 masterID AHT blocklist(10) pairingtimeout(2, as written)] */
+/* ArgBlockWMasterConfig V1.1 [02 00 masterID AHT blocklist(10) pairingtimeout(2)] */
 /* a W-Master configuration puts the requested channel spacing to use */
 static void vSpacing(M *m)
 {
@@ -961,7 +961,7 @@ static int iMasterConfig(M *m, int a, P *psP)
   m->u8MasterID = q[2];
   m->u8AHT = q[3];
   memcpy(m->au8Block, q + 4, 10);
-  m->u16PairTimeout = (u16)(q[14] | q[15] << 8);
+  m->u16PairTimeout = (u16)u32BE(q + 14, 2);
   return OK;
 }
 
@@ -971,8 +971,7 @@ static int iReadbackMasterConfig(M *m, int a, P *psP)
   if (!boV11(m))
     return E_PAR;
   memcpy(b + 4, m->au8Block, 10);
-  b[14] = (u8)m->u16PairTimeout;
-  b[15] = (u8)(m->u16PairTimeout >> 8);
+  vBE(b + 14, m->u16PairTimeout, 2);
   return iAns(psP, b, 16);
 }
 

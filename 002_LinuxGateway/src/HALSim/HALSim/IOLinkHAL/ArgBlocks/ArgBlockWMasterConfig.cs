@@ -26,7 +26,7 @@ namespace IOLM_SMI
             suWMasterConfig_m.au8BlackList_m = new byte[10];
             suWMasterConfig_m.au8BlackList_m[0] = 0x40;
             suWMasterConfig_m.au8BlackList_m[9] = 0x2;
-            suWMasterConfig_m.u16PairingTimeout = 0x5;
+            suWMasterConfig_m.u16PairingTimeout = HelperFuntions.Endian16((UInt16)0x5);
         }
 
         public ArgBlockWMasterConfig(byte[] au8RawData_p)
@@ -60,8 +60,8 @@ namespace IOLM_SMI
 
         public UInt16 u16PairingTimeout
         {
-            get { return suWMasterConfig_m.u16PairingTimeout; }
-            set { suWMasterConfig_m.u16PairingTimeout = value; }
+            get { return HelperFuntions.Endian16(suWMasterConfig_m.u16PairingTimeout); }
+            set { suWMasterConfig_m.u16PairingTimeout = HelperFuntions.Endian16(value); }
         }
     }
 }
