@@ -42,7 +42,7 @@ namespace IOLM_SMI
         /// </summary>
         public ArgBlockRegisterClient() : base()
         {
-            u16ClientStructSize_m = 5;
+            u16ClientStructSize_m = (UInt16)Marshal.SizeOf(typeof(IOLM_SGI_SClient));
             this.eArgBlockID = IOLM_SMI_EArgBlockID.SMI_ARGBLOCK_REGISTER_CLIENT;
             this.client_m = new IOLM_SGI_SClient();
             this.client_m.u16ArgBlockID_m = HelperFuntions.Endian16((ushort)this.eArgBlockID);
@@ -54,7 +54,7 @@ namespace IOLM_SMI
         /// <param name="au8RawData_p"></param>
         public ArgBlockRegisterClient(byte[] au8RawData_p)
         {
-            u16ClientStructSize_m = 5;
+            u16ClientStructSize_m = (UInt16)Marshal.SizeOf(typeof(IOLM_SGI_SClient));
             this.client_m = ArgBlock.StructFromBytes<IOLM_SGI_SClient>(au8RawData_p);
             this.eArgBlockID = (IOLM_SMI_EArgBlockID)HelperFuntions.Endian16(this.client_m.u16ArgBlockID_m);
             this.a8Name_m = new byte[this.client_m.u8NameLength_m];
