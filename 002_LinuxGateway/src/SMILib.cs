@@ -2960,7 +2960,7 @@ namespace IOLM_SMI
       Byte[] au8ArgBlockbytes = coArgBlock_p.GetByteArray();
 
       // allocate memory
-      IntPtr arg = Marshal.AllocHGlobal(au8ArgBlockbytes.Length);
+      IntPtr arg = Marshal.AllocHGlobal(Math.Max((int)au8MaxSize, au8ArgBlockbytes.Length));
       IOLM_SMI_SArgBlockParam psuArgBlock_p = new IOLM_SMI_SArgBlockParam();
 
       Marshal.Copy(au8ArgBlockbytes, 0, arg, au8ArgBlockbytes.Length);
