@@ -159,7 +159,7 @@ namespace IOLW_Master_GUI
                             else
                             {
                                 bool boProcess = true;
-                                for (byte subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
+                                for (int subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
                                 {
                                     boProcess = false;
                                     foreach (IsduParameter coIsduSubParam in coCurrentIsduData.coIsduData_m)
@@ -277,7 +277,7 @@ namespace IOLW_Master_GUI
                         au8Data = new byte[iDataLength];
 
                         bool boProcess = true;
-                        for (byte subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
+                        for (int subidx = 1; (subidx <= 255) && boProcess; subidx++) // add variable if next subindex is signered (break on first unsigned subindex)
                         {
                             boProcess = false;
                             foreach (IsduParameter coIsduSubParam in coCurrentIsduData.coIsduData_m)
