@@ -1,4 +1,5 @@
 using IOLM_SMI;
+using IOLW_Master_GUI;
 using Xunit;
 
 namespace IOLMasterTool.Tests
@@ -100,6 +101,18 @@ namespace IOLMasterTool.Tests
             Assert.Equal(IOL_EEType.eEEType_NOTIFICATION, asuDiag[1].eEventQualifierType);
             Assert.Equal(IOL_EESource.eESource_MASTER, asuDiag[1].eEventQualifierSource);
             Assert.Equal(IOL_EEInstance.eEInstance_APP, asuDiag[1].eEventQualifierInstance);
+        }
+
+        [Fact]
+        public void IsduFloat32IsSentMostSignificantByteFirstAndReadBack()
+        {
+            IsduParameter coParam = new IsduParameter("V_Gain", 70, 0, true, true, true, "Float32T", 32, "1.5", true, 0);
+            byte[] au8Data = null;
+            coParam.SerializeValue(ref au8Data, false);
+
+            Assert.Equal(new byte[] { 0x3F, 0xC0, 0x00, 0x00 }, au8Data);
+            coParam.DeserializeValue(new byte[] { 0xC0, 0x20, 0x00, 0x00 }, false);
+            Assert.Equal("-2.5", coParam.coValue_m);
         }
     }
 }

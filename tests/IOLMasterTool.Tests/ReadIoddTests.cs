@@ -73,6 +73,26 @@ namespace IOLMasterTool.Tests
         }
 
         [Fact]
+        public void SafetyIoddFillsTheSafetyParameters()
+        {
+            PortConfigStd_View coView = new PortConfigStd_View();
+            string[] acoRows = ReadIodd(coView, "Safety-Sensor-IODD1.1.xml");
+
+            Assert.Equal(4000000000, Field<NumericUpDown>(coView, "Auth1_numericUpDown").Value);
+            Assert.Equal(3000000000, Field<NumericUpDown>(coView, "Auth2_numericUpDown").Value);
+            Assert.Equal(3500000000, Field<NumericUpDown>(coView, "TechParCRC_numericUpDown").Value);
+            Assert.Equal(1, Field<NumericUpDown>(coView, "InInt16_numericUpDown").Value);
+            Assert.Equal(1, Field<NumericUpDown>(coView, "OutInt32_numericUpDown").Value);
+            Assert.Equal(8, Field<NumericUpDown>(coView, "SPDUInLength_numericUpDown").Value);
+            Assert.Equal(10, Field<NumericUpDown>(coView, "SPDUOutLength_numericUpDown").Value);
+            Assert.Equal("81|255|DT_Log|R|UIntegerT|", acoRows.Last());
+            DataGridView coGrid = Field<DataGridView>(coIsduView_m, "Parameter_dataGridView");
+            coGrid.CurrentCell = coGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "81").Cells[0];
+            Field<Button>(coIsduView_m, "Read_button").PerformClick();      // no master: the read of the array fails and ends
+            Assert.EndsWith("Read Request data failed with error IOL_E_INVALID_PARAMETER\n", coLog_m.Text);
+        }
+
+        [Fact]
         public void WiredIoddInWirelessViewLogsProfileMismatchAndKeepsIdentity()
         {
             PortConfigWireless_View coView = new PortConfigWireless_View();

@@ -57,29 +57,48 @@ namespace IOLMasterTool.Tests
 
                 Assert.Contains("Write OK\nRead OK\n", MainFormHarness.Log(coForm));
                 Assert.Equal("line 7", MainFormHarness.Find<RichTextBox>(coForm, "OrdReadStr_richTextBox").Text);
+                foreach (string coNoByte in new[] { "4G", "100" })      // the box and the Write button each say so, nothing is written
+                {
+                    coHex.Text = coNoByte;
+                    Click(coForm, "OrdWrite_button", 24);
+                    Assert.EndsWith("Text is not in HEX - Format...\nText is not in HEX - Format...\n", MainFormHarness.Log(coForm));
+                }
+            }
+        }
+
+        // presses "Load from file" with DevParam/t.prm holding acoLines_p; returns the log and the file's lines afterwards
+        private static (string, string[]) LoadPrm(params string[] acoLines_p)
+        {
+            string coDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevParam"), coFile = Path.Combine(coDir, "t.prm");
+            Directory.CreateDirectory(coDir);
+            try
+            {
+                File.WriteAllLines(coFile, acoLines_p);
+                using (MainForm coForm = ConnectPort1("On Request Data"))
+                {
+                    MainFormHarness.Find<Button>(coForm, "loadFile").PerformClick();
+                    return (MainFormHarness.Log(coForm), File.ReadAllLines(coFile));
+                }
+            }
+            finally
+            {
+                Directory.Delete(coDir, true);
             }
         }
 
         [Fact]
         public void LoadFromFileRunsPrmFilesAndWritesTheValuesRead()
         {
-            string coDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevParam"), coFile = Path.Combine(coDir, "t.prm");
-            Directory.CreateDirectory(coDir);
-            try
-            {
-                File.WriteAllLines(coFile, new[] { "Device;Port;1", "W;25;0;int;-2;", "D;1", "R;25;0;int;0;", "R;19;0;hex;0;" });
-                using (MainForm coForm = ConnectPort1("On Request Data"))
-                {
-                    MainFormHarness.Find<Button>(coForm, "loadFile").PerformClick();
+            (string coLog, string[] acoLines) = LoadPrm("Device;Port;1", "W;25;0;int;-2;", "D;1", "R;25;0;int;0;", "R;19;0;hex;0;");
 
-                    Assert.Contains("Write to port 1 on Index: 25 and SubIndex: 0 OK\nRead from port 1", MainFormHarness.Log(coForm));
-                }
-                Assert.Equal(new[] { "Device;Port;1", "W;25;0;int;-2;", "D;1", "R;25;0;int;-2;", "R;19;0;hex; 30 31 30 30 30 31;" }, File.ReadAllLines(coFile));
-            }
-            finally
-            {
-                Directory.Delete(coDir, true);
-            }
+            Assert.Contains("Write to port 1 on Index: 25 and SubIndex: 0 OK\nRead from port 1", coLog);
+            Assert.Equal(new[] { "Device;Port;1", "W;25;0;int;-2;", "D;1", "R;25;0;int;-2;", "R;19;0;hex; 30 31 30 30 30 31;" }, acoLines);
+        }
+
+        [Fact]
+        public void LoadFromFilePassesBlankLinesAndFillsAReadLineWithoutValue()
+        {
+            Assert.Equal(new[] { "Device;Port;1", "W;25;0;int;-2;", "", "R;25;0;int;-2;" }, LoadPrm("Device;Port;1", "W;25;0;int;-2;", "", "R;25;0;int;").Item2);
         }
     }
 }
