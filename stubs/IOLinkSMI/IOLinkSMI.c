@@ -1,11 +1,11 @@
 /* Stand-in for the maker's native library IOLinkSMI (libIOLinkSMI.so), which SMILib
- * (002_LinuxGateway/src/SMILib.cs) calls through [DllImport("IOLinkSMI")].
+ * (IOLM_SMI/SMILib.cs) calls through [DllImport("IOLinkSMI")].
  * It simulates in-process one IO-Link master with devices on its ports; nothing is sent anywhere.
  * The environment variable IOLINKSMI_MASTER, read when a connection is opened, picks the master:
  * wired (default), safety, wireless (answers SMI V1.1 and V1.1.3), wireless-v11 or wireless-v113.
  * ArgBlocks are laid out as the C# ArgBlock classes (big endian); every answer is computed from
  * what the program sent and from the simulated devices.
- * 002_LinuxGateway/IOLM_SMI.csproj builds it with gcc beside the programs that load SMILib. */
+ * IOLM_SMI/IOLM_SMI.csproj builds it with gcc beside the programs that load SMILib. */
 #include <limits.h>
 #include <pthread.h>
 #include <stdint.h>
