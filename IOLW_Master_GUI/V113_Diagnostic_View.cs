@@ -115,8 +115,8 @@ namespace IOLW_Master_GUI
                         // Read Channel PER
                         Byte[] s8Rssi_D = new Byte[1];
                         Byte[] s8Rssi_M = new Byte[1];
-                        s8Rssi_M[0] = 4;
-                        s8Rssi_D[0] = 5;
+                        s8Rssi_M[0] = (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_MASTER_RSSI;
+                        s8Rssi_D[0] = (byte)IOLM_SMI_EParamPageType.IOLM_SMI_PARAMPAGE_DEVICE_RSSI;
 
 
                         eError = coLib_m.TestmodeReadErrorCounter(i, out au16PeakErrorRate, out au16RetryCounter);
