@@ -24,6 +24,14 @@ namespace IOLM_SMI
             /// </summary>
             public byte u8Option_m;
             /// <summary>
+            /// Register: Only if u8Option =0
+            /// </summary>
+            public byte u8Register_m;
+            /// <summary>
+            /// Client (v) id to which the master access rights belong
+            /// </summary>
+            public byte u8TargetClientID_m;
+            /// <summary>
             /// client name (not Null terminated)
             /// </summary>
             public byte u8NameLength_m;
@@ -43,7 +51,7 @@ namespace IOLM_SMI
         /// </summary>
         public ArgBlockClientDescriptor() : base()
         {
-            u16ClientStructSize_m = 4;
+            u16ClientStructSize_m = (UInt16)Marshal.SizeOf(typeof(IOLM_SGI_SClientName));
             this.eArgBlockID = IOLM_SMI_EArgBlockID.SMI_ARGBLOCK_CLIENT_REGISTERD;
             this.client_m = new IOLM_SGI_SClientName();
             this.a8Name_m = new byte[255];
@@ -60,7 +68,7 @@ namespace IOLM_SMI
         /// </summary>
         public ArgBlockClientDescriptor(string clientName) : base()
         {
-            u16ClientStructSize_m = 4;
+            u16ClientStructSize_m = (UInt16)Marshal.SizeOf(typeof(IOLM_SGI_SClientName));
             this.eArgBlockID = IOLM_SMI_EArgBlockID.SMI_ARGBLOCK_CLIENT_ACCESS_RIGHTS;
             this.client_m = new IOLM_SGI_SClientName();
             byte[] tempName = Encoding.ASCII.GetBytes(clientName);
@@ -76,7 +84,7 @@ namespace IOLM_SMI
         /// <param name="au8RawData_p"></param>
         public ArgBlockClientDescriptor(byte[] au8RawData_p)
         {
-            u16ClientStructSize_m = 4;
+            u16ClientStructSize_m = (UInt16)Marshal.SizeOf(typeof(IOLM_SGI_SClientName));
             this.client_m = ArgBlock.StructFromBytes<IOLM_SGI_SClientName>(au8RawData_p);
             this.eArgBlockID = (IOLM_SMI_EArgBlockID)HelperFuntions.Endian16(this.client_m.u16ArgBlockID_m);
             this.a8Name_m = new byte[this.client_m.u8NameLength_m];
@@ -131,8 +139,8 @@ namespace IOLM_SMI
         /// </summary>
         public byte u8Register
         {
-            get { return this.client_m.u8Option_m; }
-            set { this.client_m.u8Option_m = value; }
+            get { return this.client_m.u8Register_m; }
+            set { this.client_m.u8Register_m = value; }
         }
         /// <summary>
         /// get/set Client (v) id to which the master-(Acyclic/ PDOut/ Events-)access rights belong: Shall be 0 if u8Option =0,
@@ -140,8 +148,8 @@ namespace IOLM_SMI
         /// </summary>
         public byte u8TargetClientID
         {
-            get { return this.client_m.u8Option_m; }
-            set { this.client_m.u8Option_m = value; }
+            get { return this.client_m.u8TargetClientID_m; }
+            set { this.client_m.u8TargetClientID_m = value; }
         }
     }
 }

@@ -114,5 +114,22 @@ namespace IOLMasterTool.Tests
             coParam.DeserializeValue(new byte[] { 0xC0, 0x20, 0x00, 0x00 }, false);
             Assert.Equal("-2.5", coParam.coValue_m);
         }
+
+        [Fact]
+        public void ClientDescriptorKeepsRegisterAndTargetClientApart()
+        {
+            ArgBlockClientDescriptor coClient = new ArgBlockClientDescriptor
+            {
+                u8Register = 0x0E,
+                u8TargetClientID = 0,
+                a8Name = new byte[] { (byte)'G', (byte)'U', (byte)'I' },
+                u8NameLength = 3
+            };
+
+            ArgBlockClientDescriptor coParsed = Assert.IsType<ArgBlockClientDescriptor>(ArgBlock.FromBytes(coClient.GetByteArray()));
+            Assert.Equal(0x0E, coParsed.u8Register);
+            Assert.Equal(0, coParsed.u8TargetClientID);
+            Assert.Equal(new byte[] { (byte)'G', (byte)'U', (byte)'I' }, coParsed.a8Name);
+        }
     }
 }
